@@ -1,0 +1,20 @@
+#pragma warning disable CA1861
+
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250509045547_AddHasQualityControlToProduct")]
+    public partial class AddHasQualityControlToProduct : Migration
+    {
+
+    }
+}
+
+#pragma warning restore CA1861

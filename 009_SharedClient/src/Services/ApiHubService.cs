@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Shared.Client.Interfaces;
+
+namespace Shared.Client.Services
+{
+    /// <summary>
+    /// Lightweight API client surface for non-entity hub calls.
+    /// </summary>
+    public class ApiHubService
+    {
+
+        /// <summary>
+        /// Terminal ids come from the live hub connection, so the list reflects terminals connected
+        /// at the moment of the call.
+        /// </summary>
+        private readonly IApiClient _apiClient;
+        //......................................................................
+        public async Task<List<Guid>> Hub_GetConnectedTerminalIdsAsync()
+            => await _apiClient.Hub.Hub_GetConnectedTerminalIdsAsync();
+    }
+}

@@ -1,0 +1,76 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using Shared.Client.Helpers;
+using Shared.Client.Services;
+using Shared.Data.Entities;
+using Shared.Data.Filters;
+using Shared.Interfaces;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Threading.Tasks;
+
+namespace Shared.Client.ViewModels
+{
+    public partial class ReprintDocumentViewModel : ObservableObject
+    {
+        private readonly IDocumentService _documentService;
+        private readonly DocumentPrintingService _documentPrintingService;
+        private readonly DocumentType _documentType;
+        private readonly string _printer;
+        private readonly string _reportFile;
+        [ObservableProperty]
+        private List<Location> warehouses;
+        [ObservableProperty]
+        private Location selectedWarehouse;
+        [ObservableProperty]
+        private DateTime selectedDate;
+        [ObservableProperty]
+        private ObservableCollection<Document> documents;
+        [NotifyCanExecuteChangedFor(nameof(PrintCommand))]
+        [ObservableProperty]
+        private Document selectedDocument;
+
+        public event Action<bool>? RequestClose;
+
+        [RelayCommand]
+        private void Close()
+        {
+            // Passing false tells the listener that the dialog was closed without a result.
+            RequestClose?.Invoke(false);
+        }
+
+        [RelayCommand]
+        private async Task Print()
+        {
+            // The command can still run when nothing is selected, so it returns without printing.
+            if (SelectedDocument is null)
+            {
+                return;
+            }
+
+            // The selected document is sent as a single copy, and it must already have an Id.
+            await _documentPrintingService.PrintDocument(SelectedDocument.Id!.Value, _printer, _reportFile, 1, false);
+        }
+
+        private async Task RefreshDocuments()
+        {
+            // The bound collection is emptied in place rather than replaced, so the view keeps the
+            // same instance.
+            Documents.Clear();
+            // A warehouse with an Id must be selected first, otherwise the filter cannot be built
+            // and this throws.
+            DocumentFilter filter = new()
+            {
+                DocumentTypeId = _documentType.Id!.Value,
+                DestinationLocationId = SelectedWarehouse.Id!.Value,
+                Date = SelectedDate,
+            };
+            var documents = await _documentService.GetAllAsync(filter: filter);
+            foreach (Document document in documents)
+            {
+                Documents.Add(document);
+            }
+        }
+    }
+}

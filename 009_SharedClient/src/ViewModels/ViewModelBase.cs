@@ -1,0 +1,30 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+
+namespace Shared.Client.ViewModels;
+
+public abstract partial class ViewModelBase : ObservableObject, IAsyncInitializable
+{
+    private bool _isInitializing;
+    private bool _isInitialized;
+    
+    public bool IsInitialized { get => _isInitialized; private set => _isInitialized = value; }
+    
+    [ObservableProperty] private bool isBusy;
+    
+    async Task IAsyncInitializable.InitializeAsync()
+    {
+        // A second call that arrives during or after the first returns at once, so the derived
+        // InitializeAsync runs at most once.
+        if (_isInitializing) return;
+        _isInitializing = true;
+        
+        await InitializeAsync();
+        
+        // If the derived initialization throws, IsInitialized stays false and later calls still
+        // return early.
+        IsInitialized = true;
+        IsBusy = false;
+    }
+    
+    protected abstract Task InitializeAsync();
+}
