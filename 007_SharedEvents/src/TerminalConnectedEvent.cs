@@ -10,6 +10,11 @@ public class TerminalConnectedEvent
     private Terminal terminal;
 
     public Terminal Terminal { get; private set; }
+
+    public TerminalConnectedEvent(Terminal terminal)
+    {
+        Terminal = terminal;
+    }
 }
 
 public class TerminalDisconnectedEvent
@@ -17,4 +22,9 @@ public class TerminalDisconnectedEvent
     private Terminal terminal;
 
     public Terminal Terminal { get; private set; }
+
+    public TerminalDisconnectedEvent(Terminal terminal)
+    {
+        Terminal = terminal;
+    }
 }

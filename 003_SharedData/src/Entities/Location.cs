@@ -1,7 +1,3 @@
-using Data.Entities.Interfaces;
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-
 namespace Shared.Data.Entities;
 
 public class Location : BaseDbEntity

@@ -1,5 +1,3 @@
-using Data.Entities.Interfaces;
-
 namespace Shared.Data.Entities;
 
 /// <summary>

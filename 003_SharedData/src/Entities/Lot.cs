@@ -1,4 +1,3 @@
-using Data.Entities.Interfaces;
 using Shared.Data.Enums;
 using System.ComponentModel.DataAnnotations.Schema;
 

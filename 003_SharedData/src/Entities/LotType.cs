@@ -1,4 +1,3 @@
-using Data.Entities.Interfaces;
 using Shared.Data.Enums;
 
 namespace Shared.Data.Entities;

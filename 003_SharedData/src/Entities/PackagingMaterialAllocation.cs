@@ -1,7 +1,5 @@
-using Data.Entities;
 using Data.Entities.Enums;
 using Data.Entities.Interfaces;
-using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Shared.Data.Entities;
 

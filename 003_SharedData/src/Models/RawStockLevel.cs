@@ -24,5 +24,5 @@ public class RawStockLevel
     /// Each optional part is skipped when its reference is null, but surrounding spaces stay, so
     /// the name can hold doubled or trailing spaces.
     /// </summary>
-    public string Name => $"{Product.Name} {(ProductPackaging != null ? $" - {ProductPackaging.Packaging}" : "")} {(ProductionBatch != null ? $" - [{ProductionBatch.PackingBatchCode}] " : "")} {(HandlingUnit != null ? $" - {HandlingUnit.Series?.Name + " - " + HandlingUnit.Number} " : "")} {(Lot != null ? $" - {Lot.LotNo} " : "")}";
+    public string Name => $"{Product.Name} {(ProductPackaging != null ? $" - {ProductPackaging.Packaging}" : "")} {(ProductionBatch != null ? $" - [{ProductionBatch.BatchCode}] " : "")} {(HandlingUnit != null ? $" - {HandlingUnit.Series?.Name + " - " + HandlingUnit.Number} " : "")} {(Lot != null ? $" - {Lot.Code} " : "")}";
 }

@@ -23,5 +23,5 @@ public class StockLevel
     /// Like RawStockLevel's name but without the production batch code; null parts are skipped and
     /// their spacing is kept.
     /// </summary>
-    public string Name => $"{Product.Name} {(ProductPackaging != null ? $" - {ProductPackaging.Packaging}" : "")} {(HandlingUnit != null ? $" - {HandlingUnit.Series?.Name + " - " + HandlingUnit.Number} " : "")} {(Lot != null ? $" - {Lot.LotNo} " : "")}";
+    public string Name => $"{Product.Name} {(ProductPackaging != null ? $" - {ProductPackaging.Packaging}" : "")} {(HandlingUnit != null ? $" - {HandlingUnit.Series?.Name + " - " + HandlingUnit.Number} " : "")} {(Lot != null ? $" - {Lot.Code} " : "")}";
 }

@@ -35,5 +35,6 @@ public sealed record CarrierType
     #endregion
 
     #region Static
+    public static CarrierType From(CarrierTypeCode code) => _all.Single(t => t.Code == code);
     #endregion
 }

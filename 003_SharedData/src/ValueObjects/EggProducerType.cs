@@ -40,5 +40,6 @@ public sealed record EggProducerType
     #endregion
 
     #region Static
+    public static EggProducerType FromCode(EggProducerTypeCode code) => _all.Single(t => t.Code == code);
     #endregion
 }

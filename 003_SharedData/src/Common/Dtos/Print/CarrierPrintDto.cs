@@ -1,0 +1,8 @@
+namespace Shared.Common.Dtos.Print;
+
+public class CarrierPrintDto
+{
+    public string? Code { get; set; }
+    public string? Name { get; set; }
+    public string? VatNumber { get; set; }
+}

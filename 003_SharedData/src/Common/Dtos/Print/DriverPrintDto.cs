@@ -1,0 +1,6 @@
+namespace Shared.Common.Dtos.Print;
+
+public class DriverPrintDto
+{
+    public string? Name { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Data.Entities.Enums;
+
+public enum StockStatus
+{
+}

@@ -1,0 +1,5 @@
+namespace Data.Entities.Interfaces;
+
+public interface IAllocationEntity
+{
+}

@@ -1,0 +1,6 @@
+namespace Data.Entities.Interfaces;
+
+public interface IHasConcurrencyVersion
+{
+    int ConcurrencyVersion { get; set; }
+}

@@ -1,0 +1,44 @@
+namespace Shared.Data.Entities;
+
+public class DocumentLineAllocation : BaseDbEntity
+{
+    private Guid? _documentLineId;
+    private Guid? _productId;
+    private decimal _quantity;
+    private Guid? _uOMId;
+    private string? _uOMName;
+    private string? _uOMAbbreviation;
+    private decimal _uOMFactor;
+    private Guid? _originLocationId;
+    private Guid? _destinationLocationId;
+    private Guid? _lotId;
+    private Guid? _originHandlingUnitId;
+    private Guid? _destinationHandlingUnitId;
+    private Product? _product;
+    private UOM? _uOM;
+    private Location? _originLocation;
+    private Location? _destinationLocation;
+    private Lot? _lot;
+    private HandlingUnit? _originHandlingUnit;
+    private HandlingUnit? _destinationHandlingUnit;
+
+    public Guid? DocumentLineId { get => _documentLineId; set => SetProperty(ref _documentLineId, value); }
+    public Guid? ProductId { get => _productId; set => SetProperty(ref _productId, value); }
+    public decimal Quantity { get => _quantity; set => SetProperty(ref _quantity, value); }
+    public Guid? UOMId { get => _uOMId; set => SetProperty(ref _uOMId, value); }
+    public string? UOMName { get => _uOMName; set => SetProperty(ref _uOMName, value); }
+    public string? UOMAbbreviation { get => _uOMAbbreviation; set => SetProperty(ref _uOMAbbreviation, value); }
+    public decimal UOMFactor { get => _uOMFactor; set => SetProperty(ref _uOMFactor, value); }
+    public Guid? OriginLocationId { get => _originLocationId; set => SetProperty(ref _originLocationId, value); }
+    public Guid? DestinationLocationId { get => _destinationLocationId; set => SetProperty(ref _destinationLocationId, value); }
+    public Guid? LotId { get => _lotId; set => SetProperty(ref _lotId, value); }
+    public Guid? OriginHandlingUnitId { get => _originHandlingUnitId; set => SetProperty(ref _originHandlingUnitId, value); }
+    public Guid? DestinationHandlingUnitId { get => _destinationHandlingUnitId; set => SetProperty(ref _destinationHandlingUnitId, value); }
+    public Product? Product { get => _product; set => SetProperty(ref _product, value); }
+    public UOM? UOM { get => _uOM; set => SetProperty(ref _uOM, value); }
+    public Location? OriginLocation { get => _originLocation; set => SetProperty(ref _originLocation, value); }
+    public Location? DestinationLocation { get => _destinationLocation; set => SetProperty(ref _destinationLocation, value); }
+    public Lot? Lot { get => _lot; set => SetProperty(ref _lot, value); }
+    public HandlingUnit? OriginHandlingUnit { get => _originHandlingUnit; set => SetProperty(ref _originHandlingUnit, value); }
+    public HandlingUnit? DestinationHandlingUnit { get => _destinationHandlingUnit; set => SetProperty(ref _destinationHandlingUnit, value); }
+}

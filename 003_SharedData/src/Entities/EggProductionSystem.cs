@@ -1,0 +1,8 @@
+namespace Shared.Data.Entities;
+
+public class EggProductionSystem : BaseDbEntity
+{
+    private string? _name;
+
+    public string? Name { get => _name; set => SetProperty(ref _name, value); }
+}

@@ -1,0 +1,5 @@
+namespace Shared.Data.Enums;
+
+public enum CustomerAddressTypeCode
+{
+}
