@@ -11,5 +11,30 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250506153802_RenameEggTransportTerminalScreen")]
     public partial class RenameEggTransportTerminalScreen : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.UpdateData(
+                table: "TerminalScreens",
+                keyColumns: new[] { "Code" },
+                keyColumnTypes: new[] { "nvarchar(max)" },
+                keyValues: new object[] { "EggTransport" },
+                columns: new[] { "Name" },
+                columnTypes: new[] { "nvarchar(max)" },
+                values: new object[] { "Egg Transport" });
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.UpdateData(
+                table: "TerminalScreens",
+                keyColumns: new[] { "Code" },
+                keyColumnTypes: new[] { "nvarchar(max)" },
+                keyValues: new object[] { "EggTransport" },
+                columns: new[] { "Name" },
+                columnTypes: new[] { "nvarchar(max)" },
+                values: new object[] { "EggTransport" });
+        }
     }
 }

@@ -12,4 +12,21 @@ namespace Migrations.Sqlite.Data.Migrations;
 [Microsoft.EntityFrameworkCore.Migrations.Migration("20250624152228_AddCustomerShippingAddress")]
 public partial class AddCustomerShippingAddress : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<string>(
+            name: "ShippingAddress",
+            table: "Customers",
+            type: "TEXT",
+            nullable: true);
+    }
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropColumn(
+            name: "ShippingAddress",
+            table: "Customers");
+    }
 }

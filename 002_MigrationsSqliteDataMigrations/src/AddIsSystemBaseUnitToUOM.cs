@@ -17,6 +17,25 @@ namespace Migrations.Sqlite.Data.Migrations
         public AddIsSystemBaseUnitToUOM()
         {
         }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(
+                name: "IsSystemBaseUnit",
+                table: "UOMs",
+                type: "INTEGER",
+                nullable: false,
+                defaultValue: false);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "IsSystemBaseUnit",
+                table: "UOMs");
+        }
     }
 }
 #pragma warning restore CA1814 // Prefer jagged arrays over multidimensional

@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Migrations.Sqlite.Data.Migrations;
 using Shared.Data.DbContexts;
 
 #nullable disable

@@ -1,9 +1,6 @@
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Shared.Data.DbContexts;
-using SqlKata;
-using SqlKata.Execution;
-using System.Data.Common;
 
 
 namespace Migrations.Sqlite.Data.Migrations
@@ -17,6 +14,20 @@ namespace Migrations.Sqlite.Data.Migrations
         /// reflection when applying migrations.
         /// </summary>
         public BackfillCodeInDriver()
+        {
+        }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // A driver without a code takes its Id, which no other driver has.
+            migrationBuilder.Sql("UPDATE \"Drivers\" SET \"Code\" = \"Id\" WHERE \"Code\" IS NULL;");
+        }
+
+        /// <summary>
+        /// Rolling back leaves the backfilled codes in place.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
         {
         }
     }

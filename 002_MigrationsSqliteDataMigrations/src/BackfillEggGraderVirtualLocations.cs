@@ -2,7 +2,6 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Shared.Data.DbContexts;
 using SqlKata;
-using SqlKata.Execution;
 using System;
 using System.Linq;
 

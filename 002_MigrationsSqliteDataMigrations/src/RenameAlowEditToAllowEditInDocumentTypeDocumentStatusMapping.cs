@@ -12,5 +12,22 @@ namespace Migrations.Sqlite.Data.Migrations
     /// <inheritdoc />
     public partial class RenameAlowEditToAllowEditInDocumentTypeDocumentStatusMapping : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "AlowEdit",
+                table: "DocumentTypeDocumentStatusMappings",
+                newName: "AllowEdit");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "AllowEdit",
+                table: "DocumentTypeDocumentStatusMappings",
+                newName: "AlowEdit");
+        }
     }
 }

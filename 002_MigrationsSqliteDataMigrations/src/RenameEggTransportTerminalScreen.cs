@@ -1,4 +1,3 @@
-using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Shared.Data.DbContexts;
@@ -12,5 +11,30 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250506153752_RenameEggTransportTerminalScreen")]
     public partial class RenameEggTransportTerminalScreen : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.UpdateData(
+                table: "TerminalScreens",
+                keyColumns: new[] { "Code" },
+                keyColumnTypes: new[] { "TEXT" },
+                keyValues: new object[] { "EggTransport" },
+                columns: new[] { "Name" },
+                columnTypes: new[] { "TEXT" },
+                values: new object[] { "Egg Transport" });
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.UpdateData(
+                table: "TerminalScreens",
+                keyColumns: new[] { "Code" },
+                keyColumnTypes: new[] { "TEXT" },
+                keyValues: new object[] { "EggTransport" },
+                columns: new[] { "Name" },
+                columnTypes: new[] { "TEXT" },
+                values: new object[] { "EggTransport" });
+        }
     }
 }
