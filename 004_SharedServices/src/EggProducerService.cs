@@ -12,6 +12,13 @@ namespace Shared.Services
         private readonly ILocationService _locationService;
         private readonly ISupplierService _supplierService;
 
+        public EggProducerService(IEggProductionSystemService eggProductionSystemService, ILocationService locationService, ISupplierService supplierService)
+        {
+            _eggProductionSystemService = eggProductionSystemService;
+            _locationService = locationService;
+            _supplierService = supplierService;
+        }
+
         public async Task<List<EggProducer>> GetAllAsync(EggProducerFilter? filter = null)
         {
             // A null filter means no restrictions: both producer sources and every location.
@@ -35,9 +42,11 @@ namespace Shared.Services
                 locations = locations.Where(x => x.Parent is not null).ToList();
                 locationEggProducers = locations.Select(x => new EggProducer
                 {
-                    EggProductionSystem = eggProductionSystems.First(x => x.Name == x.Name),
-                    LocationId = x.Id,
-                    Source = EggProducerTypeCode.Internal,
+                    Code = x.EggProducerCode ?? string.Empty,
+                    // The code's first digit names the production system.
+                    EggProductionSystem = eggProductionSystems.FirstOrDefault(p => p.Code != null && x.EggProducerCode?.StartsWith(p.Code) == true)!,
+                    Location = x,
+                    EggProducerTypeCode = EggProducerTypeCode.Internal,
                     LocationName = $"{x.Parent!.Name} {x.Name}"
                 });
             }
@@ -50,10 +59,10 @@ namespace Shared.Services
                 var supplierLayingHouses = suppliers.SelectMany(x => x.SupplierLayingHouses).ToList();
                 supplierEggProducers = supplierLayingHouses.Select(x => new EggProducer
                 {
-                    EggProductionSystem = eggProductionSystems.First(x => x.Name == x.Name),
-                    SupplierId = x.SupplierId,
-                    SupplierLayingHouseId = x.Id,
-                    Source = EggProducerTypeCode.External,
+                    EggProductionSystem = eggProductionSystems.FirstOrDefault(p => p.Code != null && x.Code?.StartsWith(p.Code) == true)!,
+                    Code = x.Code ?? string.Empty,
+                    Supplier = suppliers.First(s => s.Id == x.SupplierId),
+                    EggProducerTypeCode = EggProducerTypeCode.External,
                     LocationName = x.Name
                 });
             }

@@ -14,6 +14,13 @@ namespace Shared.Services
         private readonly IDocumentTypeDocumentStatusMappingService _documentTypeDocumentStatusMappingService;
         private readonly IDocumentTypeService _documentTypeService;
 
+        public StockMovementHelperService(IDocumentStatusService documentStatusService, IDocumentTypeDocumentStatusMappingService documentTypeDocumentStatusMappingService, IDocumentTypeService documentTypeService)
+        {
+            _documentStatusService = documentStatusService;
+            _documentTypeDocumentStatusMappingService = documentTypeDocumentStatusMappingService;
+            _documentTypeService = documentTypeService;
+        }
+
         public async Task<Document> CreateBasicDocumentAsync(Series series, StockLevel stockLevel, Location destinationLocation)
         {
             var documentTypes = await _documentTypeService.GetAllAsync();

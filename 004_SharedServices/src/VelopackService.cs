@@ -26,7 +26,7 @@ namespace Shared.Services
                 .Select(f => new ZipPackage(f.FullName))
                 .OrderByDescending(x => x.Version)
                 .FirstOrDefault() is ZipPackage package
-                    ? VelopackAsset.FromZipPackage(package)
+                    ? VelopackAsset.FromZipPackageNoChecksum(package)
                     : null;
         }
     }

@@ -42,9 +42,9 @@ public partial class DocumentCollectionMPModel
 
         foreach (var dm in Documents)
         {
-            // This is the position key in Documents, not the document's Guid key, so it is
-            // compared against line DocumentId values.
-            var documentModelId = dm.Key;
+            // Line DocumentId values hold the document's Guid key, not its position key in
+            // Documents.
+            var documentModelId = dm.Value.Id;
             var documentModel = dm.Value;
 
             var document = new Document()
@@ -121,9 +121,8 @@ public partial class DocumentCollectionMPModel
     /// </summary>
     public bool AddDocument(Document document)
     {
-        // A document whose Id Guid already appears in Guids under any field is treated as added
-        // and skipped, lines included.
-        if (Guids.ContainsValue(document.Id.Value)) return true;
+        // A document whose Id is already packed is treated as added and skipped, lines included.
+        if (Documents.Values.Any(d => Guids[d.Id] == document.Id.Value)) return true;
 
         // Required fields take .Value on the key helpers; optional fields keep the nullable key,
         // so null source values stay null.

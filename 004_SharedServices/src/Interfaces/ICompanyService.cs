@@ -1,0 +1,10 @@
+using Shared.Data.Entities;
+
+namespace Shared.Interfaces
+{
+    public interface ICompanyService
+    {
+        Task<Company> GetAsync();
+        Task<Company> UpdateAsync(Company company);
+    }
+}

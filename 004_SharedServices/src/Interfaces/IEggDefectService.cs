@@ -1,0 +1,9 @@
+using Shared.Data.Entities;
+
+namespace Shared.Interfaces
+{
+    public interface IEggDefectService
+    {
+        Task<List<EggDefect>> GetAllAsync(string[]? includes = null, bool includeDeleted = false, CancellationToken cancellationToken = default);
+    }
+}

@@ -1,0 +1,9 @@
+using Shared.Data.Entities;
+
+namespace Shared.Interfaces
+{
+    public interface IEggGradeService
+    {
+        Task<List<EggGrade>> GetAllAsync(string[]? includes = null, bool includeDeleted = false);
+    }
+}

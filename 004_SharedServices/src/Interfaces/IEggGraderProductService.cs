@@ -1,0 +1,13 @@
+using Shared.Data.Entities;
+
+namespace Shared.Interfaces
+{
+    public interface IEggGraderProductService
+    {
+        Task<List<EggGraderProduct>> GetAllAsync(string[]? includes = null, bool includeDeleted = false);
+        Task<List<EggGraderProduct>> GetByEggGraderIdAsync(Guid eggGraderId, string[]? includes = null);
+        Task<EggGraderProduct> SaveAsync(EggGraderProduct eggGraderProduct);
+        Task<bool> DeleteAsync(Product product);
+        Task<(int Inserted, int Updated)> SaveManyAsync(List<Product> products);
+    }
+}

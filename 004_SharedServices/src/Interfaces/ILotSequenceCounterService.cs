@@ -1,0 +1,7 @@
+namespace Shared.Interfaces
+{
+    public interface ILotSequenceCounterService
+    {
+        Task<int> GetNextSequenceNumberAsync(Guid? seriesId, Guid? packingCenterLocationId, DateTime productionDate);
+    }
+}

@@ -1,0 +1,9 @@
+using Shared.Data.Entities;
+
+namespace Shared.Interfaces
+{
+    public interface IProductionRunStatusService
+    {
+        Task<List<ProductionRunStatus>> GetAllAsync(string[] includes, bool includeDeleted);
+    }
+}

@@ -1,0 +1,10 @@
+using Shared.Data.Entities;
+
+namespace Shared.Interfaces
+{
+    public interface ITerminalPrinterService
+    {
+        Task<List<TerminalPrinter>> GetAllAsync(string[]? includes, bool includeDeleted = false);
+        Task<List<TerminalPrinter>> SyncAllAsync(Guid terminalId, List<string> printers);
+    }
+}

@@ -1,0 +1,9 @@
+using Shared.Data.Entities;
+
+namespace Shared.Interfaces
+{
+    public interface ITerminalTypeService
+    {
+        Task<List<TerminalType>> GetAllAsync(string[]? includes = null, bool includeDeleted = false);
+    }
+}

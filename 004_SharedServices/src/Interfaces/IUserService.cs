@@ -1,0 +1,25 @@
+using Shared.Common;
+using Shared.Data.Common;
+using Shared.Data.Entities;
+
+namespace Shared.Interfaces
+{
+    public interface IUserService
+    {
+        Task<User> AddOrUpdateAsync(User user);
+        Task<User> UpdateAsync(User user);
+        Task<User> AddAsync(User user);
+        Task<bool> DeleteAsync(User user);
+        Task<User?> FindByIdAsync(Guid id, string[]? includes = null);
+        Task<List<User>> GetAllAsync(string[]? includes = null, bool includeDeleted = false);
+        Task<PaginatedResult<User>> GetPaginatedAsync(int pageNumber, int pageSize, string? search = null, string[]? includes = null);
+        Task<List<User>> GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false);
+        Task<bool> PinCodeExistsAsync(string pinCode, Guid? userId = null);
+        Task<User?> FindByPinCodeAsync(string pinCode, string[]? includes = null);
+        Task<User?> FindByUsernameAsync(string username, string[]? includes = null);
+        Task<User?> GetFirstAsync(List<OrderCriterion<User>>? orderCriteria = null, string[]? includes = null);
+        Task<User?> GetLastAsync(List<OrderCriterion<User>>? orderCriteria = null, string[]? includes = null);
+        Task<User?> GetNextAsync(Guid currentId, List<OrderCriterion<User>>? orderCriteria = null, string[]? includes = null);
+        Task<User?> GetPreviousAsync(Guid currentId, List<OrderCriterion<User>>? orderCriteria = null, string[]? includes = null);
+    }
+}
