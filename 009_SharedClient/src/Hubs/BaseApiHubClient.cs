@@ -1,10 +1,7 @@
-using System.Collections.Concurrent;
-using Microsoft.AspNetCore.SignalR.Client;
 using Shared.Data.Entities;
 using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
-using Shared.Services.Extensions;
 namespace Shared.Client.Hubs;
 
 public partial class BaseApiHubClient : IApiHubClient, IApiHubClientAutoGen

@@ -26,7 +26,7 @@ public interface IApiClient
     /// <summary>
     /// Stores the target and terminal before any connect call uses them.
     /// </summary>
-    Task InitAsync(string domain, int port, Guid? terminalId);
+    Task InitAsync(string domain, int port, Guid? terminalId = null);
 
     Task ConnectAsync();
 

@@ -1,13 +1,4 @@
-using Data.Entities.Models;
-using NuGet.Versioning;
-using QRCoder;
 using Shared.Client.Enums;
-using Shared.Client.Extensions;
-using Shared.Client.Interfaces;
-using Shared.Client.MessageModels;
-using Shared.Client.Network;
-using Shared.Client.Services;
-using Shared.Common.Enums;
 
 namespace Shared.Client.Managers
 {

@@ -1,16 +1,10 @@
 using System.Threading;
-using Data.Entities.Interfaces;
-using Data.Entities.Models;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.DependencyInjection;
 using Shared.Client.Interfaces;
 using Shared.Client.Proxies;
 using Shared.DI.Infrastructure;
 using Shared.Interfaces;
-using System.Runtime.CompilerServices;
-using Shared.Client.Core.Interfaces;
-using Shared.Interfaces.IEntity;
-using Shared.Client.Models.Interfaces;
 
 namespace Shared.Client.Network
 {
@@ -18,7 +12,7 @@ namespace Shared.Client.Network
     {
         private HubConnection? _connection;
         private string domain;
-        private CancellationTokenSource _cts;
+        private CancellationTokenSource _cts = new CancellationTokenSource();
         private readonly object _lock = new object();
         private bool _isReconnecting = false;
         private string token;
@@ -63,7 +57,7 @@ namespace Shared.Client.Network
                 disconnected -= value;
             }
         }
-        public IApiHub? Hub { get => hub; private set => hub = value; }
+        public IApiHub Hub { get => hub!; private set => hub = value; }
         public bool IsConnected => _connection?.State == HubConnectionState.Connected;
 
         public void StartReconnectionTask()
@@ -87,7 +81,7 @@ namespace Shared.Client.Network
             }
         }
 
-        public async Task Initialize(string domain, int port, Guid? terminalId)
+        public async Task InitAsync(string domain, int port, Guid? terminalId = null)
         {
             this.Domain = domain;
             this.Port = port;
@@ -179,7 +173,7 @@ namespace Shared.Client.Network
             await RaiseDisconnectedAsync();
         }
 
-        public async Task ResetAsync()
+        public async Task ReconnectAsync()
         {
             // Listeners see Disconnected and then Connected.
             await DisconnectAsync();
@@ -198,9 +192,10 @@ namespace Shared.Client.Network
                     await Task.Delay(10000, cancellationToken);
                 }
             }
+            _isReconnecting = false;
         }
 
-        private async Task<bool> TryConnectAsync()
+        public async Task<bool> TryConnectAsync()
         {
             if (_connection == null) throw new InvalidOperationException("Not initialized");
 

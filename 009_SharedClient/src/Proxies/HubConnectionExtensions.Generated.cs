@@ -3,7 +3,6 @@ namespace Shared.Client.Proxies
 {
     using System;
     using Microsoft.AspNetCore.SignalR.Client;
-    using Shared.Events.V1;
     using Shared.Interfaces;
 
     public static partial class HubConnectionExtensions

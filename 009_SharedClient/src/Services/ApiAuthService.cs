@@ -12,6 +12,11 @@ namespace Shared.Client.Services
     {
         private readonly IApiClient _apiClient;
 
+        public ApiAuthService(IApiClient apiClient)
+        {
+            _apiClient = apiClient;
+        }
+
         public async Task<(User user, string lastError)?> Login(string username, string password)
             => await _apiClient.Hub.Auth_Login(username, password);
 

@@ -14,6 +14,11 @@ namespace Shared.Client.Services
     {
         private readonly IApiClient _apiClient;
 
+        public ApiBOMService(IApiClient apiClient)
+        {
+            _apiClient = apiClient;
+        }
+
         public async Task<ListOfBOM> BOM_GetAllAsync(string[] includes = null, bool includeDeleted = false)
             => await _apiClient.Hub.BOM_GetAllAsync(includes, includeDeleted);
 

@@ -15,6 +15,12 @@ namespace Shared.Client.Services
         protected readonly IAppHelperService _appHelperService;
         protected readonly IApiClient _apiClient;
 
+        public ApiBaseService(IAppHelperService appHelperService, IApiClient apiClient)
+        {
+            _appHelperService = appHelperService;
+            _apiClient = apiClient;
+        }
+
         public async Task<string> DownloadFileFromStreamAsync(
             IAsyncEnumerable<Shared.Common.Network.FileChunkResponse> stream,
             IProgress<int>? progress,

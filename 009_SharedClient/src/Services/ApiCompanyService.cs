@@ -10,6 +10,11 @@ namespace Shared.Client.Services
     {
         private readonly IApiClient _apiClient;
 
+        public ApiCompanyService(IApiClient apiClient)
+        {
+            _apiClient = apiClient;
+        }
+
         public async Task<Company> GetAsync() => await _apiClient.Hub.Company_GetAsync();
 
         /// <summary>

@@ -11,6 +11,11 @@ namespace Shared.Client.Services
     {
         private readonly IApiClient _apiClient;
 
+        public ApiCountryService(IApiClient apiClient)
+        {
+            _apiClient = apiClient;
+        }
+
         /// <summary>
         /// A null includes is forwarded as null, not as an empty array.
         /// </summary>

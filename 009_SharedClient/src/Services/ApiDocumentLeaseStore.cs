@@ -13,6 +13,12 @@ public class ApiDocumentLeaseStore : IDocumentLeaseStore
 {
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
+
+    public ApiDocumentLeaseStore(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
     /// <summary>
     /// Acquire and force-acquire take the same arguments but call different hub methods; what
     /// happens when another terminal already holds the lease is decided by the server.

@@ -12,6 +12,11 @@ public class ApiDocumentLineAllocationService : IDocumentLineAllocationService
 {
     private readonly IApiClient _apiClient;
 
+    public ApiDocumentLineAllocationService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     /// <summary>
     /// The includes array, or null, is passed to the server unchanged, so the server decides which
     /// related data gets loaded.

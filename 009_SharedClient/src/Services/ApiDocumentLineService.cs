@@ -10,6 +10,11 @@ public class ApiDocumentLineService : IDocumentLineService
 {
     private readonly IApiClient _apiClient;
 
+    public ApiDocumentLineService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     /// <summary>
     /// Add and update return the line from the server's reply; use that result rather than the
     /// argument.

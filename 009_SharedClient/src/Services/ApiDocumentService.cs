@@ -28,6 +28,12 @@ public class ApiDocumentService : IDocumentService
     /// </summary>
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiDocumentService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     /// <inheritdoc />
     public async Task<Document?> GetByIdAsync(Guid id, params string[] includes)
     {

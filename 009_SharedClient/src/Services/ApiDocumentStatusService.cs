@@ -18,6 +18,11 @@ public partial class ApiDocumentStatusService : IDocumentStatusService
     private static readonly ConcurrentDictionary<string, SemaphoreSlim> _locks = new();
     private readonly IApiClient _apiClient;
 
+    public ApiDocumentStatusService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     public async Task<DocumentStatus?> FindByCodeAsync(string code, string[]? includes = null)
     {
         return await _apiClient.Hub.DocumentStatus_FindByCodeAsync(code, includes);

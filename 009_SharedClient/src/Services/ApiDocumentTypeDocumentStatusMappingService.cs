@@ -16,6 +16,12 @@ public class ApiDocumentTypeDocumentStatusMappingService : IDocumentTypeDocument
     /// </summary>
     private IEntityEventStore _entityEventStore;
 
+    public ApiDocumentTypeDocumentStatusMappingService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     public async Task<DocumentTypeDocumentStatusMapping?> FindByIdAsync(Guid id, string[]? includes = null)
     {
         return await _apiClient.Hub.DocumentTypeDocumentStatusMapping_FindByIdAsync(id, includes);

@@ -15,6 +15,11 @@ public partial class ApiDocumentTypeService : IDocumentTypeService
     private static readonly ConcurrentDictionary<string, SemaphoreSlim> _locks = new();
     private readonly IApiClient _apiClient;
 
+    public ApiDocumentTypeService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     public async Task<List<DocumentType>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
     {
         var key = BuildCacheKey(includes, includeDeleted);

@@ -1,8 +1,5 @@
 using Shared.Client.Interfaces;
-using Shared.Common;
-using Shared.Data.Common;
 using Shared.Data.Entities;
-using Shared.Events.Interfaces;
 using Shared.Interfaces;
 
 namespace Shared.Client.Services;

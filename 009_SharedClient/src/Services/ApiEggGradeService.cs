@@ -13,6 +13,11 @@ public class ApiEggGradeService : IEggGradeService
 {
     private readonly IApiClient _apiClient;
 
+    public ApiEggGradeService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     public async Task<List<EggGrade>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
     {
         return await _apiClient.Hub.EggGrade_GetAllAsync(includes, includeDeleted);

@@ -15,6 +15,12 @@ public class ApiEggGraderProductService : IEggGraderProductService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiEggGraderProductService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     /// <summary>
     /// Deleted products are left out unless includeDeleted is true.
     /// </summary>
@@ -71,7 +77,7 @@ public class ApiEggGraderProductService : IEggGraderProductService
 
         // The counts come from the server's reply rather than the list size; the deleted count is
         // always 0 here.
-        await _entityEventStore.Raise(new EntitiesChangedEvent<Product>(result.Inserted, result.Updated, 0));
+        await _entityEventStore.Raise(new EntitiesChangedEvent<Product>(result.Added, result.Updated, 0));
 
         return result;
     }

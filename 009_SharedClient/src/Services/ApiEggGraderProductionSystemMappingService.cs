@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net.Http.Json;
 using System.Threading.Tasks;
 using Shared.Client.Interfaces;
 using Shared.Data.Entities;
@@ -19,6 +18,12 @@ namespace Shared.Client.Services
 		    {
 			    private readonly IApiClient _apiClient;
 				private IEntityEventStore _entityEventStore;
+
+				public ApiEggGraderProductionSystemMappingService(IApiClient apiClient, IEntityEventStore entityEventStore)
+				{
+					_apiClient = apiClient;
+					_entityEventStore = entityEventStore;
+				}
 
 
 				public async Task<EggGraderProductionSystemMapping> AddAsync(EggGraderProductionSystemMapping eggGraderProductionSystemMapping)

@@ -19,6 +19,12 @@ public class ApiEggGraderService : IEggGraderService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiEggGraderService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     public async Task<EggGrader> FindByIdAsync(Guid id, params string[]? includes)
     {
         return await _apiClient.Hub.EggGrader_FindByIdAsync(id, includes);

@@ -16,6 +16,12 @@ public class ApiEggGraderTypeService : IEggGraderTypeService
     private readonly IApiClient _apiClient;
     private IEntityEventStore _entityEventStore;
 
+    public ApiEggGraderTypeService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     public async Task<EggGraderType> FindByIdAsync(Guid id, params string[]? includes)
     {
         return await _apiClient.Hub.EggGraderType_FindByIdAsync(id, includes);

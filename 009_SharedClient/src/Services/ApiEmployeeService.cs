@@ -87,7 +87,7 @@ public class ApiEmployeeService(IApiClient apiClient,
         // The hub returns the counts of added and updated rows; they are forwarded as-is to the
         // changed event, so listeners learn how many records changed but not which ones.
         var result = await _apiClient.Hub.Employee_SaveManyAsync(employees);
-        _entityEventStore.Raise(new EntitiesChangedEvent<Employee>(result.Added, result.Updated));
+        _entityEventStore.Raise(new EntitiesChangedEvent<Employee>(result.Added, result.Updated, 0));
         return result;
     }
 

@@ -18,6 +18,12 @@ public class ApiHandlingUnitService : IHandlingUnitService
     /// </summary>
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiHandlingUnitService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     public async Task<HandlingUnit?> FindByIdAsync(Guid handlingUnitId, string[]? includes = null)
     {
         return await _apiClient.Hub.HandlingUnit_FindByIdAsync(handlingUnitId, includes);

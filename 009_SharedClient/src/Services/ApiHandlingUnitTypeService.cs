@@ -20,6 +20,12 @@ namespace Shared.Client.Services
         private readonly IApiClient _apiClient;
         private readonly IEntityEventStore _entityEventStore;
 
+        public ApiHandlingUnitTypeService(IApiClient apiClient, IEntityEventStore entityEventStore)
+        {
+            _apiClient = apiClient;
+            _entityEventStore = entityEventStore;
+        }
+
         //......................................................................
         public async Task<HandlingUnitType> AddAsync(HandlingUnitType handlingUnitType)
         {

@@ -16,6 +16,11 @@ namespace Shared.Client.Services
         /// at the moment of the call.
         /// </summary>
         private readonly IApiClient _apiClient;
+
+        public ApiHubService(IApiClient apiClient)
+        {
+            _apiClient = apiClient;
+        }
         //......................................................................
         public async Task<List<Guid>> Hub_GetConnectedTerminalIdsAsync()
             => await _apiClient.Hub.Hub_GetConnectedTerminalIdsAsync();

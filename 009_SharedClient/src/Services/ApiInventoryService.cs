@@ -14,11 +14,12 @@ using Shared.Data.ValueObjects;
 /// </summary>
 public class ApiInventoryService : IInventoryService
 {
-    /// <summary>
-    /// No constructor assigns this field in the shown class, so every call depends on _apiClient
-    /// and its Hub being set before use.
-    /// </summary>
     readonly IApiClient _apiClient;
+
+    public ApiInventoryService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
 
     public async Task<List<HandlingUnit>> Inventory_GetHandlingUnitsInLocationAsync(Guid locationId, Guid? productTypeId, string[]? includes)
         => await this._apiClient.Hub.Inventory_GetHandlingUnitsInLocationAsync(locationId, productTypeId, includes);

@@ -1,5 +1,4 @@
 using Shared.Client.Interfaces;
-using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 

@@ -1,10 +1,8 @@
 using System.Collections.Concurrent;
 using Shared.Client.Interfaces;
 using Shared.Data.Entities;
-using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
-using System.Web;
 
 namespace Shared.Client.Services;
 

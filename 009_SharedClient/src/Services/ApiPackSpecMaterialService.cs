@@ -10,6 +10,12 @@ public class ApiPackSpecMaterialService : IPackSpecMaterialService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiPackSpecMaterialService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     /// <summary>
     /// Passes both options to the hub unchanged; deleted materials come back only when
     /// includeDeleted is true, and the call awaits the live connection.

@@ -10,6 +10,12 @@ public class ApiPackSpecProductService : IPackSpecProductService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiPackSpecProductService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     /// <summary>
     /// Forwards the options to the hub unchanged; includeDeleted defaults to false.
     /// </summary>

@@ -16,6 +16,12 @@ public class ApiPackSpecService : IPackSpecService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiPackSpecService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     public async Task<PackSpec> AddAsync(PackSpec packSpec)
     {
         var result = await _apiClient.Hub.PackSpec_AddAsync(packSpec);

@@ -1,4 +1,3 @@
-using System.Net.Http.Json;
 using Shared.Client.Interfaces;
 using Shared.Data.Entities;
 using Shared.Data.Models;

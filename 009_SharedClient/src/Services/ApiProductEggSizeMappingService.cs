@@ -11,10 +11,10 @@ namespace Shared.Client.Services;
 /// Members are explicit interface implementations, so callers reach them only through
 /// IProductEggSizeMappingService.
 /// </summary>
-public class ApiProductEggSizeMappingService(IApiClient apiClient) : IProductEggSizeMappingService
+public class ApiProductEggSizeMappingService(IApiClient apiClient, IEntityEventStore entityEventStore) : IProductEggSizeMappingService
 {
     private readonly IApiClient _apiClient = apiClient;
-    private IEntityEventStore _entityEventStore;
+    private IEntityEventStore _entityEventStore = entityEventStore;
     async Task<ProductEggSizeMapping> IProductEggSizeMappingService.AddAsync(ProductEggSizeMapping ProductEggSizeMapping)
     {
         var result = await _apiClient.Hub.ProductEggSizeMapping_AddAsync(ProductEggSizeMapping);

@@ -20,6 +20,12 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiProductHandlingUnitTypeMappingService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     /// <summary>
     /// The event is raised only after the hub call returns, so a call that throws publishes
     /// nothing.

@@ -11,6 +11,11 @@ public class ApiProductPackagingService : IProductPackagingService
 {
     private readonly IApiClient _apiClient;
 
+    public ApiProductPackagingService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     public async Task<List<ProductPackaging>> GetAllAsync(string[] includes, bool includeDeleted)
         => await _apiClient.Hub.ProductPackaging_GetAllAsync(includes, includeDeleted);
 }

@@ -18,6 +18,12 @@ public class ApiProductPackagingTypeService : IProductPackagingTypeService
 {
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
+
+    public ApiProductPackagingTypeService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
     public Task<bool> DeleteAsync(ProductPackagingType productPackagingType)
     {
         return DeleteCore(productPackagingType);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Shared.Common;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
 using Shared.Client.Interfaces;
@@ -18,6 +17,12 @@ public class ApiProductionBatchService : IProductionBatchService
 {
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
+
+    public ApiProductionBatchService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
 
     public Task<ProductionBatch> FindByIdAsync(Guid productionBatchId, string[]? includes = null)
     {

@@ -15,6 +15,12 @@ public class ApiProductionRunService : IProductionRunService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiProductionRunService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     public async Task<ProductionRun?> FindByIdAsync(Guid id, string[] includes)
         => await _apiClient.Hub.ProductionRun_FindByIdAsync(id, includes);
 

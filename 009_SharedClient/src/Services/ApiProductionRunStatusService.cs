@@ -11,6 +11,11 @@ public class ApiProductionRunStatusService : IProductionRunStatusService
 {
     private readonly IApiClient _apiClient;
 
+    public ApiProductionRunStatusService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     public async Task<List<ProductionRunStatus>> GetAllAsync(string[] includes, bool includeDeleted)
         => await _apiClient.Hub.ProductionRunStatus_GetAllAsync(includes, includeDeleted);
 }

@@ -11,6 +11,11 @@ public class ApiProductionRunSupplyStatusService : IProductionRunSupplyStatusSer
 {
     private readonly IApiClient _apiClient;
 
+    public ApiProductionRunSupplyStatusService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     public async Task<List<ProductionRunSupplyStatus>> GetAllAsync(string[] includes, bool includeDeleted)
         => await _apiClient.Hub.ProductionRunSupplyStatus_GetAllAsync(includes, includeDeleted);
 }

@@ -11,6 +11,11 @@ public class ApiProductionStateService : IProductionStateService
 {
     private readonly IApiClient _apiClient;
 
+    public ApiProductionStateService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     public async Task<List<ProductionState>> GetAllAsync(string[] includes, bool includeDeleted)
         => await _apiClient.Hub.ProductionState_GetAllAsync(includes, includeDeleted);
 }

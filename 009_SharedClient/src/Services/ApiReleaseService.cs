@@ -1,7 +1,6 @@
 using Microsoft.Extensions.Logging;
 using Shared.Client.Interfaces;
 using Shared.Interfaces;
-using SharedLib.Extensions;
 using System;
 using System.IO;
 using System.Net.Http;
@@ -17,6 +16,12 @@ namespace Shared.Client.Services;
 public partial class ApiReleaseService : ApiBaseService
 {
     private readonly ILogger _logger;
+
+    public ApiReleaseService(IAppHelperService appHelperService, IApiClient apiClient, ILogger<ApiReleaseService> logger)
+        : base(appHelperService, apiClient)
+    {
+        _logger = logger;
+    }
 
     public async Task<bool> Release_ApplyServerUpdateAsync(SemanticVersion version)
         => await _apiClient.Hub.Release_ApplyServerUpdateAsync(version);

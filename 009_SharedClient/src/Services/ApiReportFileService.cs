@@ -15,7 +15,13 @@ public class ApiReportFileService : IReportFileService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public async Task<ReportFile?> ReportFile_AddAsync(ReportFile reportFile)
+    public ApiReportFileService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
+    public async Task<ReportFile?> AddAsync(ReportFile reportFile)
     {
         var result = await _apiClient.Hub.ReportFile_AddAsync(reportFile);
 
@@ -26,7 +32,7 @@ public class ApiReportFileService : IReportFileService
         return result;
     }
 
-    public async Task<bool> ReportFile_DeleteAsync(ReportFile reportFile)
+    public async Task<bool> DeleteAsync(ReportFile reportFile)
     {
         var result = await _apiClient.Hub.ReportFile_DeleteAsync(reportFile);
 
@@ -35,7 +41,7 @@ public class ApiReportFileService : IReportFileService
         return result;
     }
 
-    public async Task<ReportFile?> ReportFile_DuplicateAsync(string id, string name)
+    public async Task<ReportFile?> DuplicateAsync(string id, string name)
     {
         // The copy is made on the server, so listeners get the entity the hub returns rather than
         // a local object.
@@ -49,27 +55,27 @@ public class ApiReportFileService : IReportFileService
     /// <summary>
     /// Lookups raise no events, and includeContent decides whether template content is fetched.
     /// </summary>
-    public async Task<ReportFile?> ReportFile_FindByIdAsync(string id, bool includeContent)
+    public async Task<ReportFile?> FindByIdAsync(string id, bool includeContent)
     {
         return await _apiClient.Hub.ReportFile_FindByIdAsync(id, includeContent);
     }
 
-    public async Task<List<ReportFile>?> ReportFile_GetAllAsync(bool includeContent)
+    public async Task<List<ReportFile>?> GetAllAsync(bool includeContent)
     {
         return await _apiClient.Hub.ReportFile_GetAllAsync(includeContent);
     }
 
-    public async Task<List<ReportFile>?> ReportFile_GetByTypeIdAsync(string typeId, bool includeContent)
+    public async Task<List<ReportFile>?> GetByTypeIdAsync(string typeId, bool includeContent)
     {
         return await _apiClient.Hub.ReportFile_GetByTypeIdAsync(typeId, includeContent);
     }
 
-    public async Task<List<ReportFile>?> ReportFile_GetUpdatedSinceAsync(DateTime dateTime, bool includeContent)
+    public async Task<List<ReportFile>?> GetUpdatedSinceAsync(DateTime dateTime, bool includeContent)
     {
         return await _apiClient.Hub.ReportFile_GetUpdatedSinceAsync(dateTime, includeContent);
     }
 
-    public async Task<ReportFile?> ReportFile_RenameAsync(string id, string name)
+    public async Task<ReportFile?> RenameAsync(string id, string name)
     {
         // The rename happens on the server, and the returned entity is what gets announced.
         var result = await _apiClient.Hub.ReportFile_RenameAsync(id, name);
@@ -79,7 +85,7 @@ public class ApiReportFileService : IReportFileService
         return result;
     }
 
-    public async Task<ReportFile?> ReportFile_UpdateAsync(ReportFile reportFile)
+    public async Task<ReportFile?> UpdateAsync(ReportFile reportFile)
     {
         var result = await _apiClient.Hub.ReportFile_UpdateAsync(reportFile);
 

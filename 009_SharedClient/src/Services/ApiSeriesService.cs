@@ -2,13 +2,11 @@ using Shared.Client.Interfaces;
 using Shared.Common;
 using Shared.Data.Common;
 using Shared.Data.Entities;
-using Shared.Data.Enums;
 using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using System;
 using System.Collections.Generic;
-using System.Linq.Expressions;
 using System.Threading.Tasks;
 
 namespace Shared.Client.Services
@@ -32,6 +30,12 @@ namespace Shared.Client.Services
         /// store.
         /// </summary>
         private readonly IEntityEventStore _entityEventStore;
+
+        public ApiSeriesService(IApiClient apiClient, IEntityEventStore entityEventStore)
+        {
+            _apiClient = apiClient;
+            _entityEventStore = entityEventStore;
+        }
 
         /// <summary>
         /// Adds a new series

@@ -1,20 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Text.Json;
-using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Shared.Client.Interfaces;
 using Shared.Common;
 using Shared.Data.Common;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
-using Shared.Data.Helpers;
-using Shared.Data.Interfaces;
 using Shared.DI.Attributes;
 using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
-using Shared.Models;
 
 namespace Shared.Client.Services;
 
@@ -27,6 +22,12 @@ public class ApiLocationService : ILocationService
 {
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
+
+    public ApiLocationService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
 
     public async Task<Location> AddAsync(Location location)
     {
@@ -114,6 +115,11 @@ public class ApiLocationService : ILocationService
 public class ApiLocationTypeService : ILocationTypeService
 {
     private readonly IApiClient _apiClient;
+
+    public ApiLocationTypeService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
 
     public async Task<LocationType> FindByIdAsync(Guid id, params string[] includes)
     {

@@ -1,14 +1,9 @@
 using Shared.Client.Interfaces;
-using Shared.Common;
-using Shared.Data.Common;
 using Shared.Data.Entities;
-using Shared.Data.Enums;
-using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using System;
 using System.Collections.Generic;
-using System.Linq.Expressions;
 using System.Threading.Tasks;
 
 namespace Shared.Client.Services
@@ -26,6 +21,12 @@ namespace Shared.Client.Services
         /// Held but never used here, since no call in this service changes data or raises an event.
         /// </summary>
         private readonly IEntityEventStore _entityEventStore;
+
+        public ApiStockTrackingTypeService(IApiClient apiClient, IEntityEventStore entityEventStore)
+        {
+            _apiClient = apiClient;
+            _entityEventStore = entityEventStore;
+        }
 
         /// <summary>
         /// Gets a stock tracking type by ID

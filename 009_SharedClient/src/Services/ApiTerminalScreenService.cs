@@ -3,7 +3,6 @@ using Shared.Interfaces;
 using Shared.Client.Interfaces;
 using System;
 using System.Collections.Generic;
-using System.Linq.Expressions;
 using System.Threading.Tasks;
 
 namespace Shared.Client.Services;

@@ -2,7 +2,6 @@ using Shared.Common;
 using Shared.Data.Common;
 using Shared.Data.Entities;
 using Shared.Events;
-using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using Shared.Client.Interfaces;
 using System;

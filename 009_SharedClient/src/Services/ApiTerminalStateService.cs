@@ -15,6 +15,12 @@ public class ApiTerminalStateService : ITerminalStateService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
+    public ApiTerminalStateService(IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
+
     public async Task<TerminalState> AddAsync(TerminalState terminalState)
     {
         // The event carries the server's returned entity, not the argument, so listeners see

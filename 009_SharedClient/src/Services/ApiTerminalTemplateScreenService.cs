@@ -10,6 +10,11 @@ public class ApiTerminalTemplateScreenService
 {
     private readonly IApiClient _apiClient;
 
+    public ApiTerminalTemplateScreenService(IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
+
     /// <summary>
     /// Set includeDeleted to also list deleted screens.
     /// </summary>

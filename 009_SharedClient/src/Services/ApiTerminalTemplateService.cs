@@ -1,4 +1,3 @@
-using Shared.Client.Interfaces;
 using Shared.Common;
 using Shared.Data.Common;
 using Shared.Data.Entities;
@@ -19,6 +18,12 @@ public class ApiTerminalTemplateService : ITerminalTemplateService
 {
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
+
+    public ApiTerminalTemplateService(Shared.Client.Interfaces.IApiClient apiClient, IEntityEventStore entityEventStore)
+    {
+        _apiClient = apiClient;
+        _entityEventStore = entityEventStore;
+    }
 
     public async Task<List<TerminalTemplate>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
         => await _apiClient.Hub.TerminalTemplate_GetAllAsync(includes, includeDeleted);

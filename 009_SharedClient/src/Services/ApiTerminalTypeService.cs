@@ -1,5 +1,3 @@
-using Shared.Client.Interfaces;
-using Shared.Data.Common;
 using Shared.Data.Entities;
 using Shared.Interfaces;
 
@@ -16,6 +14,11 @@ public class ApiTerminalTypeService : ITerminalTypeService
     /// copy.
     /// </summary>
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
+
+    public ApiTerminalTypeService(Shared.Client.Interfaces.IApiClient apiClient)
+    {
+        _apiClient = apiClient;
+    }
 
     /// <summary>
     /// Read-only lookup; no change events exist for terminal types.

@@ -14,6 +14,12 @@ namespace Shared.Client.Services
 		private readonly IApiClient _apiClient;
 		private readonly IEntityEventStore _entityEventStore;
 
+		public ApiTradeLotService(IApiClient apiClient, IEntityEventStore entityEventStore)
+		{
+			_apiClient = apiClient;
+			_entityEventStore = entityEventStore;
+		}
+
 		public async Task<TradeLot?> FindByCodeAsync(string code, params string[]? includes)
 		{
 			return await _apiClient.Hub.TradeLot_FindByCodeAsync(code, includes);

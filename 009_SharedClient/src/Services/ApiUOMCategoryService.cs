@@ -11,6 +11,11 @@ namespace Shared.Client.Services
 	{
 		private readonly IApiClient _apiClient;
 
+		public ApiUOMCategoryService(IApiClient apiClient)
+		{
+			_apiClient = apiClient;
+		}
+
 		public async Task<List<UOMCategory>> GetAllAsync(string[]? includes, bool includeDeleted = false)
 		{
 			return await _apiClient.Hub.UOMCategory_GetAllAsync(includes, includeDeleted);

@@ -1,9 +1,7 @@
 using Shared.Client.Interfaces;
-using Shared.Client.Repositories.LocalDb;
 using Shared.Common;
 using Shared.Data.Common;
 using Shared.Data.Entities;
-using Shared.Data.Repositories;
 using Shared.Events;
 using Shared.Events.Interfaces;
 
@@ -15,6 +13,12 @@ namespace Shared.Client.Services
     {
         private readonly IApiClient _apiClient;
         private readonly IEntityEventStore _entityEventStore;
+
+        public ApiUOMService(IApiClient apiClient, IEntityEventStore entityEventStore)
+        {
+            _apiClient = apiClient;
+            _entityEventStore = entityEventStore;
+        }
         public async Task<UOM> AddAsync(UOM uom)
         {
             var created = await _apiClient.Hub.UOM_AddAsync(uom);

@@ -16,6 +16,12 @@ public partial class ApiVehicleService : IVehicleService
 	/// </summary>
 	private readonly IApiClient _apiClient;
 	private readonly IEntityEventStore _entityEventStore;
+
+	public ApiVehicleService(IApiClient apiClient, IEntityEventStore entityEventStore)
+	{
+		_apiClient = apiClient;
+		_entityEventStore = entityEventStore;
+	}
 	public async Task<Vehicle> AddAsync(Vehicle vehicle)
 	{
 		var result = await _apiClient.Hub.Vehicle_AddAsync(vehicle);
@@ -102,7 +108,7 @@ public partial class ApiVehicleService : IVehicleService
 		var result = await _apiClient.Hub.Vehicle_SaveManyAsync(vehicles);
 		// Both tuple items from the hub are passed to the event unchanged, and the same tuple is
 		// returned.
-		await _entityEventStore.Raise(new EntitiesChangedEvent<Vehicle>(result.Item1, result.Item2));
+		await _entityEventStore.Raise(new EntitiesChangedEvent<Vehicle>(result.Item1, result.Item2, 0));
 		return result;
 	}
 }

@@ -113,6 +113,37 @@ namespace Shared.Client.Services
         }
 
         /// <summary>
+        /// Goods-out counterpart of FindIncomingLocalProduct: no supplier, so only the product
+        /// barcode and then the product reference are tried. Returns null when nothing matches.
+        /// </summary>
+        private async Task<BarcodeParseResult> FindOutgoingLocalProduct(string barcodeText)
+        {
+            var product = await _productService.FindByBarcodeAsync(barcodeText);
+
+            if (product != null)
+            {
+                return new BarcodeParseResult
+                {
+                    BarcodeType = BarcodeType.ProductBarcode,
+                    Product = product
+                };
+            }
+
+            product = await _productService.FindByReferenceAsync(barcodeText);
+
+            if (product != null)
+            {
+                return new BarcodeParseResult
+                {
+                    BarcodeType = BarcodeType.ProductReference,
+                    Product = product
+                };
+            }
+
+            return null;
+        }
+
+        /// <summary>
         /// Handling unit labels are tried before product barcodes, so a label code equal to a
         /// product barcode resolves to the handling unit. Returns null when nothing matches and
         /// does not check for empty text.
@@ -226,6 +257,38 @@ namespace Shared.Client.Services
                 VariableCount = TryParseInt(fields.GetValueOrDefault("30")),
                 TradeItemCount = TryParseInt(fields.GetValueOrDefault("37"))
             };
+        }
+
+        /// <summary>
+        /// Reads a GS1 date (YYMMDD). Day 00 stands for the last day of the month, and the century is
+        /// GS1's: a year 51 or more ahead of this one is in the past century, one 50 or more behind is
+        /// in the next. A missing or invalid value gives null.
+        /// </summary>
+        private static DateTime? TryParseDateTime(string? value)
+        {
+            if (value is not { Length: 6 } || !value.All(char.IsAsciiDigit))
+            {
+                return null;
+            }
+
+            var yy = int.Parse(value[..2]);
+            var month = int.Parse(value[2..4]);
+            var day = int.Parse(value[4..]);
+            var thisYear = DateTime.Today.Year;
+            var shift = yy - thisYear % 100 >= 51 ? -100 : yy - thisYear % 100 <= -50 ? 100 : 0;
+            var year = thisYear - thisYear % 100 + yy + shift;
+
+            if (month is < 1 or > 12 || day > DateTime.DaysInMonth(year, month))
+            {
+                return null;
+            }
+
+            return new DateTime(year, month, day == 0 ? DateTime.DaysInMonth(year, month) : day);
+        }
+
+        private static int? TryParseInt(string? value)
+        {
+            return int.TryParse(value, out var result) ? result : null;
         }
     }
 }

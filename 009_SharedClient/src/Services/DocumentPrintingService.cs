@@ -19,6 +19,12 @@ public class DocumentPrintingService {
     private readonly IDocumentService _documentService;
     private readonly IReportFileService _reportFileService;
 
+    public DocumentPrintingService(ICompanyService companyService, IDocumentService documentService, IReportFileService reportFileService) {
+        _companyService = companyService;
+        _documentService = documentService;
+        _reportFileService = reportFileService;
+    }
+
     private async Task<Document> FindDocument(Guid documentId) {
         // Every navigation read in MakeDocumentPrintDto must be listed here. Customer, Supplier
         // and the line allocations' Lot.TradeLot paths are read through null-conditional
@@ -32,7 +38,7 @@ public class DocumentPrintingService {
          "Vehicle"
         };
 
-        var document = await _documentService.FindByIdAsync(documentId, includes);
+        var document = await _documentService.GetByIdAsync(documentId, includes);
 
         return document;
     }

@@ -1,5 +1,4 @@
 using System.Collections;
-using Shared.Data.Entities;
 using Shared.Data.Filters;
 using Shared.DI.Infrastructure;
 using Shared.Interfaces;
@@ -19,7 +18,7 @@ public class ProductPrintingService(
 
         // Obter o relatório primeiro
 
-        var report = await _reportFileService.FindByIdAsync(reportId, install: true);
+        var report = await _reportFileService.FindByIdAsync(reportId, includeContent: true);
 
         // A missing layout throws before the company lookup and the print call, so nothing is
         // printed.

@@ -7,10 +7,8 @@ using CommunityToolkit.Mvvm.Input;
 using Shared.Common.Constants;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
-using Shared.Data.StaticDatas;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
-using Shared.Utils.Extensions;
 
 namespace Shared.Client.ViewModels;
 
@@ -52,7 +50,7 @@ public partial class DocumentECFulfillmentViewModel : ObservableObject
         var documentTypes = await _documentTypeService.GetAllAsync();
         // First throws if no document type carries the EC code, so this screen needs that type to
         // exist on the server.
-        _ecDocumentType = documentTypes.First(x => x.DocumentTypeCode == DocumentTypeCodeConstant.EC);
+        _ecDocumentType = documentTypes.First(x => x.Code == DocumentTypeCodeConstant.EC);
 
         await RefreshDocuments();
     }

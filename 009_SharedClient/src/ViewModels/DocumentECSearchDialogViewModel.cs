@@ -51,6 +51,13 @@ namespace Shared.Client.ViewModels
             ConfirmCommand.NotifyCanExecuteChanged();
         }
 
+        private void OnDocumentLinePropertyChanged(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // Checking or unchecking a line changes whether Confirm has anything to take.
+            if (e.PropertyName == nameof(SelectableItem<DocumentLine>.IsSelected))
+                ConfirmCommand.NotifyCanExecuteChanged();
+        }
+
         [ObservableProperty]
         private string searchQuery;
 
@@ -228,7 +235,7 @@ namespace Shared.Client.ViewModels
 
         private async Task RefreshSeries()
         {
-            var series = await _seriesService.GetAllAsync();
+            var series = await _seriesService.GetAllAsync([]);
             var selectedSeriesId = SelectedSeries?.Id;
             // Same pattern as customers: the series selection is cleared and restored by id after
             // reloading.

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Shared.Client.Helpers;
 using Shared.Client.Services;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
@@ -50,7 +49,7 @@ namespace Shared.Client.ViewModels
             }
 
             // The selected document is sent as a single copy, and it must already have an Id.
-            await _documentPrintingService.PrintDocument(SelectedDocument.Id!.Value, _printer, _reportFile, 1, false);
+            await _documentPrintingService.PrintDocument(SelectedDocument.Id!.Value, _reportFile, false, _printer, 1);
         }
 
         private async Task RefreshDocuments()

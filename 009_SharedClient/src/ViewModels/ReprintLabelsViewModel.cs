@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Linq.Expressions;
 using Shared.Client.Services;
 using Shared.Common.Models;
 using Shared.Data.Entities;
@@ -105,7 +104,7 @@ namespace Shared.Client.ViewModels
 
             // Labels are printed for the whole document the selected unit belongs to, not just for
             // that one unit.
-            await _documentPrintingService.PrintPalletLabels(documentModel.Id.Value, _printer, _reportFile);
+            await _documentPrintingService.PrintPalletLabel(documentModel.Id.Value, _reportFile, _printer, 1);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
+using Shared.Data.StaticDatas;
 using Shared.Interfaces;
 
 namespace Shared.Client.ViewModels;
@@ -90,9 +91,23 @@ public partial class SearchOpenShippingsDialogViewModel(
     
     private async Task RefreshSeries()
     {
-        _series = await _seriesService.GetAllAsync();
+        _series = await _seriesService.GetAllAsync([]);
         SeriesOptions.Clear();
         foreach (var series in _series)
             SeriesOptions.Add(new KeyValuePair<Guid?, string>(series.Id, series.Name));
+    }
+
+    [RelayCommand(CanExecute = nameof(CanConfirm))]
+    private void Confirm()
+    {
+        RequestClose?.Invoke(true, SelectedDocument);
+    }
+
+    private bool CanConfirm() => SelectedDocument != null;
+
+    [RelayCommand]
+    private void Cancel()
+    {
+        RequestClose?.Invoke(false, null);
     }
 }

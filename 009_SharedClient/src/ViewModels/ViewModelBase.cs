@@ -11,7 +11,7 @@ public abstract partial class ViewModelBase : ObservableObject, IAsyncInitializa
     
     [ObservableProperty] private bool isBusy;
     
-    async Task IAsyncInitializable.InitializeAsync()
+    async Task IAsyncInitializable.EnsureInitializedAsync()
     {
         // A second call that arrives during or after the first returns at once, so the derived
         // InitializeAsync runs at most once.

@@ -1,0 +1,9 @@
+namespace Shared.Ui.Enums;
+
+/// <summary>
+/// The buttons a message dialog offers.
+/// </summary>
+public enum MessageDialogButton
+{
+    OK
+}

@@ -1,0 +1,6 @@
+namespace Shared.Ui.Enums;
+
+public enum MessageDialogIcon
+{
+    Error
+}
