@@ -76,6 +76,23 @@ public class ClientTests
     }
 
     [Fact]
+    public async Task J1_background_reconnection_connects_again_after_each_drop()
+    {
+        var (_, client) = await _server.CreateClientAsync(connect: false);
+        for (var drop = 0; drop < 2; drop++)
+        {
+            client.StartReconnectionTask();
+            var deadline = DateTime.UtcNow + Wait;
+            while (!client.IsConnected)
+            {
+                Assert.True(DateTime.UtcNow < deadline, $"not reconnected after drop {drop}");
+                await Task.Delay(50);
+            }
+            await client.DisconnectAsync();
+        }
+    }
+
+    [Fact]
     public async Task J3_backoffice_and_pin_sign_in_close_with_the_user_and_mode()
     {
         var closes = new List<(bool Ok, LoginWindowResult Result)>();

@@ -7,6 +7,7 @@ using CommunityToolkit.Mvvm.Input;
 using Shared.Common.Constants;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
+using Shared.DI.Infrastructure;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 
@@ -27,8 +28,22 @@ public partial class DocumentECFulfillmentViewModel : ObservableObject
     private DocumentType _ecDocumentType;
     public ObservableCollection<Document> Documents { get; } = [];
 
+    [ObservableProperty]
+    private Document? selectedDocument;
+
+    public DocumentECFulfillmentViewModel()
+    {
+        _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+        _documentLineService = ServiceLocator.GetRequiredService<IDocumentLineService>();
+        _documentTypeService = ServiceLocator.GetRequiredService<IDocumentTypeService>();
+        _customerService = ServiceLocator.GetRequiredService<ICustomerService>();
+        _seriesService = ServiceLocator.GetRequiredService<ISeriesService>();
+        _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
+    }
+
     public async Task LoadDataAsync()
     {
+        await RefreshDataAsync();
     }
 
     [RelayCommand]
@@ -40,8 +55,9 @@ public partial class DocumentECFulfillmentViewModel : ObservableObject
 
     [RelayCommand]
     private async Task Confirm()
-    {       
-        
+    {
+        // With nothing selected, confirm does nothing and the dialog stays open.
+        if (SelectedDocument != null) RequestClose?.Invoke(true, SelectedDocument);
         await Task.CompletedTask;
     }
     

@@ -3,6 +3,7 @@ using CommunityToolkit.Mvvm.Input;
 using Shared.Common;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
+using Shared.DI.Infrastructure;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
 using System.Collections.ObjectModel;
@@ -27,6 +28,28 @@ namespace Shared.Client.ViewModels
         public ObservableCollection<Customer> Customers { get; }
         public ObservableCollection<Series> Series { get; }
         public ObservableCollection<SelectableItem<DocumentLine>> DocumentLines { get; }
+
+        public DocumentECSearchDialogViewModel(Guid seriesId, Guid customerId, Dictionary<Guid, List<Guid>> preSelectedIds)
+        {
+            _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+            _documentLineService = ServiceLocator.GetRequiredService<IDocumentLineService>();
+            _documentTypeService = ServiceLocator.GetRequiredService<IDocumentTypeService>();
+            _customerService = ServiceLocator.GetRequiredService<ICustomerService>();
+            _seriesService = ServiceLocator.GetRequiredService<ISeriesService>();
+            _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
+            _seriesId = seriesId;
+            _customerId = customerId;
+            _preSelectedIds = preSelectedIds;
+
+            Documents = [];
+            Customers = [];
+            Series = [];
+            DocumentLines = [];
+            DocumentLines.CollectionChanged += OnDocumentLinesChanged;
+
+            // Loading starts with the dialog and is not awaited; the lists fill when it completes.
+            _ = LoadDataAsync();
+        }
 
         private void OnDocumentLinesChanged(object? sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Shared.Data.Entities;
+using Shared.DI.Infrastructure;
 using Shared.Interfaces;
 using Shared.Events.Interfaces;
 using Shared.Ui.Interfaces;
@@ -40,6 +41,13 @@ namespace Shared.Client.ViewModels
         /// </summary>
         public Action<bool, EggGraderProduct?>? RequestClose;
 
+        public EggGraderProductSearchViewModel()
+        {
+            _eggGraderProductService = ServiceLocator.GetRequiredService<IEggGraderProductService>();
+            _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
+            _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
+        }
+
         [RelayCommand]
         private async Task Confirm()
         {
@@ -66,7 +74,7 @@ namespace Shared.Client.ViewModels
         [RelayCommand]
         private async Task GoFirstAsync()
         {
-            CurrentPage = -1;
+            CurrentPage = 1;
             await LoadDataAsync();
         }
 
