@@ -54,7 +54,7 @@ internal sealed class RecordStore
 
     /// <summary>
     /// Stores a copy of <paramref name="input"/>: a record of the same id is replaced ("Updated"), else
-    /// it is added ("Created", an id assigned when null); with <paramref name="delete"/> the stored
+    /// it is added ("Created", an id assigned when null or empty); with <paramref name="delete"/> the stored
     /// record is marked deleted ("Deleted", null when there is none). Times are set on the way.
     /// </summary>
     public (JsonObject Record, string Change)? Write(string entity, JsonObject input, bool delete = false)
@@ -82,7 +82,7 @@ internal sealed class RecordStore
             }
             else
             {
-                if (Get(record, "id") is null)
+                if (Text(Get(record, "id")) is null or "")
                     Set(record, "id", entity == "ReportFile" ? $"{Text(Get(record, "reportTypeId"))}/{Text(Get(record, "name"))}.frx" : Guid.NewGuid().ToString());
                 Set(record, "createdAt", now);
                 list.Add(record);
