@@ -116,32 +116,7 @@ namespace Shared.Client.Services
         /// Goods-out counterpart of FindIncomingLocalProduct: no supplier, so only the product
         /// barcode and then the product reference are tried. Returns null when nothing matches.
         /// </summary>
-        private async Task<BarcodeParseResult> FindOutgoingLocalProduct(string barcodeText)
-        {
-            var product = await _productService.FindByBarcodeAsync(barcodeText);
-
-            if (product != null)
-            {
-                return new BarcodeParseResult
-                {
-                    BarcodeType = BarcodeType.ProductBarcode,
-                    Product = product
-                };
-            }
-
-            product = await _productService.FindByReferenceAsync(barcodeText);
-
-            if (product != null)
-            {
-                return new BarcodeParseResult
-                {
-                    BarcodeType = BarcodeType.ProductReference,
-                    Product = product
-                };
-            }
-
-            return null;
-        }
+        private Task<BarcodeParseResult> FindOutgoingLocalProduct(string barcodeText) => FindIncomingLocalProduct(barcodeText, null);
 
         /// <summary>
         /// Handling unit labels are tried before product barcodes, so a label code equal to a
