@@ -3,6 +3,7 @@ using CommunityToolkit.Mvvm.Input;
 using Shared.Client.Services;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
+using Shared.DI.Infrastructure;
 using Shared.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -31,6 +32,23 @@ namespace Shared.Client.ViewModels
         private Document selectedDocument;
 
         public event Action<bool>? RequestClose;
+
+        public ReprintDocumentViewModel(DocumentType documentType, string printer, string reportFile)
+        {
+            _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+            _documentPrintingService = ServiceLocator.GetRequiredService<DocumentPrintingService>();
+            _documentType = documentType;
+            _printer = printer;
+            _reportFile = reportFile;
+            documents = new ObservableCollection<Document>();
+            selectedDate = DateTime.Today;
+        }
+
+        // The list follows the chosen warehouse and date; a refresh that fails (no warehouse yet)
+        // leaves it empty.
+        partial void OnSelectedWarehouseChanged(Location value) => _ = RefreshDocuments();
+
+        partial void OnSelectedDateChanged(DateTime value) => _ = RefreshDocuments();
 
         [RelayCommand]
         private void Close()

@@ -6,6 +6,7 @@ using Shared.Client.Services;
 using Shared.Common.Models;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
+using Shared.DI.Infrastructure;
 using Shared.Interfaces;
 
 namespace Shared.Client.ViewModels
@@ -36,6 +37,22 @@ namespace Shared.Client.ViewModels
         [NotifyCanExecuteChangedFor(nameof(PrintCommand))]
         private KeyValuePair<DocumentModel, HandlingUnit>? selectedHandlingUnit;
 
+        public ReprintLabelsViewModel(DocumentType documentType, string printer, string reportFile)
+        {
+            _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+            _documentPrintingService = ServiceLocator.GetRequiredService<DocumentPrintingService>();
+            _documentType = documentType;
+            _printer = printer;
+            _reportFile = reportFile;
+            handlingUnits = new ObservableCollection<KeyValuePair<DocumentModel, HandlingUnit>>();
+            selectedDate = DateTime.Today;
+        }
+
+        // The list follows the chosen warehouse and date; a refresh that fails (no warehouse yet)
+        // leaves it empty.
+        partial void OnSelectedWarehouseChanged(Location value) => _ = RefreshHandlingUnits();
+
+        partial void OnSelectedDateChanged(DateTime value) => _ = RefreshHandlingUnits();
 
         private async Task RefreshHandlingUnits()
         {
