@@ -59,7 +59,7 @@ public class WarehouseServiceTests
             HandlingUnit = new HandlingUnit { Code = "HU0001" }, Lot = new Lot { Code = "L-1" }, UOM = unit, Quantity = 360, Available = 360,
             BaseUOM = unit, BaseQuantity = 360, BaseAvailable = 360, UOMFactor = 1,
         };
-        var series = new Series { Code = "2025" };
+        var series = new Series { Name = "2025" };
         var destination = new Location { Name = "Armazém de frio" };
 
         var document = await helper.CreateBasicDocumentAsync(series, stock, destination);

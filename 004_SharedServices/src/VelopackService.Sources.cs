@@ -1,23 +1,20 @@
 using Microsoft.Extensions.Logging;
 using Shared.Common.Enums;
 using Shared.Interfaces;
-using Velopack.Sources;
 
 namespace Shared.Services
 {
     public partial class VelopackService
     {
         /// <summary>
-        /// Each app reads its downloaded packages from its own folder under the updates folder. No
-        /// remote source is known here, so that table starts empty.
+        /// No remote or local update source is known here, so both tables start empty.
         /// </summary>
         public VelopackService(IAppHelperService appHelperService, ILogger<VelopackService> logger)
         {
             _appHelperService = appHelperService;
             _logger = logger;
             _remoteSources = [];
-            _localSources = Enum.GetValues<ApplicationType>()
-                .ToDictionary(app => app, app => (IUpdateSource)new SimpleFileSource(new DirectoryInfo(GetAppUpdateDirectory(app))));
+            _localSources = [];
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using MessagePack;
-using Shared.Data.Entities;
 
 namespace Shared.QR.MessagePack.Models;
 

@@ -5,7 +5,6 @@ public class Document : BaseDbEntity
     private Guid? _documentTypeId;
     private string? _documentTypeCode;
     private string? _documentTypeDescription;
-    private Guid? _documentStatusId;
     private Guid? _seriesId;
     private string? _seriesCode;
     private int _number;
@@ -27,9 +26,7 @@ public class Document : BaseDbEntity
     private string? _destinationLocationCity;
     private string? _destinationLocationPostalCode;
     private string? _destinationLocationCountryName;
-    private Guid? _customerId;
     private string? _customerName;
-    private Guid? _deliveryCustomerAddressId;
     private Guid? _supplierId;
     private string? _supplierName;
     private Guid? _driverId;
@@ -53,7 +50,6 @@ public class Document : BaseDbEntity
     public Guid? DocumentTypeId { get => _documentTypeId; set => SetProperty(ref _documentTypeId, value); }
     public string? DocumentTypeCode { get => _documentTypeCode; set => SetProperty(ref _documentTypeCode, value); }
     public string? DocumentTypeDescription { get => _documentTypeDescription; set => SetProperty(ref _documentTypeDescription, value); }
-    public Guid? DocumentStatusId { get => _documentStatusId; set => SetProperty(ref _documentStatusId, value); }
     public Guid? SeriesId { get => _seriesId; set => SetProperty(ref _seriesId, value); }
     public string? SeriesCode { get => _seriesCode; set => SetProperty(ref _seriesCode, value); }
     public int Number { get => _number; set => SetProperty(ref _number, value); }
@@ -75,9 +71,7 @@ public class Document : BaseDbEntity
     public string? DestinationLocationCity { get => _destinationLocationCity; set => SetProperty(ref _destinationLocationCity, value); }
     public string? DestinationLocationPostalCode { get => _destinationLocationPostalCode; set => SetProperty(ref _destinationLocationPostalCode, value); }
     public string? DestinationLocationCountryName { get => _destinationLocationCountryName; set => SetProperty(ref _destinationLocationCountryName, value); }
-    public Guid? CustomerId { get => _customerId; set => SetProperty(ref _customerId, value); }
     public string? CustomerName { get => _customerName; set => SetProperty(ref _customerName, value); }
-    public Guid? DeliveryCustomerAddressId { get => _deliveryCustomerAddressId; set => SetProperty(ref _deliveryCustomerAddressId, value); }
     public Guid? SupplierId { get => _supplierId; set => SetProperty(ref _supplierId, value); }
     public string? SupplierName { get => _supplierName; set => SetProperty(ref _supplierName, value); }
     public Guid? DriverId { get => _driverId; set => SetProperty(ref _driverId, value); }

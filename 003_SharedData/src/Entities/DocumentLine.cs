@@ -12,7 +12,6 @@ public class DocumentLine : BaseDbEntity
     private Guid? _uOMId;
     private string? _uOMName;
     private string? _uOMAbbreviation;
-    private Guid? _productPackagingId;
     private decimal _priceUnit;
     private decimal _unitPriceWithoutVat;
     private decimal _discountAmount;
@@ -38,7 +37,6 @@ public class DocumentLine : BaseDbEntity
     public Guid? UOMId { get => _uOMId; set => SetProperty(ref _uOMId, value); }
     public string? UOMName { get => _uOMName; set => SetProperty(ref _uOMName, value); }
     public string? UOMAbbreviation { get => _uOMAbbreviation; set => SetProperty(ref _uOMAbbreviation, value); }
-    public Guid? ProductPackagingId { get => _productPackagingId; set => SetProperty(ref _productPackagingId, value); }
     public decimal PriceUnit { get => _priceUnit; set => SetProperty(ref _priceUnit, value); }
     public decimal UnitPriceWithoutVat { get => _unitPriceWithoutVat; set => SetProperty(ref _unitPriceWithoutVat, value); }
     public decimal DiscountAmount { get => _discountAmount; set => SetProperty(ref _discountAmount, value); }

@@ -2,18 +2,10 @@ namespace Shared.Data.Entities;
 
 public class DocumentLineAllocation : BaseDbEntity
 {
-    private Guid? _documentLineId;
-    private Guid? _productId;
     private decimal _quantity;
-    private Guid? _uOMId;
     private string? _uOMName;
     private string? _uOMAbbreviation;
     private decimal _uOMFactor;
-    private Guid? _originLocationId;
-    private Guid? _destinationLocationId;
-    private Guid? _lotId;
-    private Guid? _originHandlingUnitId;
-    private Guid? _destinationHandlingUnitId;
     private Product? _product;
     private UOM? _uOM;
     private Location? _originLocation;
@@ -22,18 +14,10 @@ public class DocumentLineAllocation : BaseDbEntity
     private HandlingUnit? _originHandlingUnit;
     private HandlingUnit? _destinationHandlingUnit;
 
-    public Guid? DocumentLineId { get => _documentLineId; set => SetProperty(ref _documentLineId, value); }
-    public Guid? ProductId { get => _productId; set => SetProperty(ref _productId, value); }
     public decimal Quantity { get => _quantity; set => SetProperty(ref _quantity, value); }
-    public Guid? UOMId { get => _uOMId; set => SetProperty(ref _uOMId, value); }
     public string? UOMName { get => _uOMName; set => SetProperty(ref _uOMName, value); }
     public string? UOMAbbreviation { get => _uOMAbbreviation; set => SetProperty(ref _uOMAbbreviation, value); }
     public decimal UOMFactor { get => _uOMFactor; set => SetProperty(ref _uOMFactor, value); }
-    public Guid? OriginLocationId { get => _originLocationId; set => SetProperty(ref _originLocationId, value); }
-    public Guid? DestinationLocationId { get => _destinationLocationId; set => SetProperty(ref _destinationLocationId, value); }
-    public Guid? LotId { get => _lotId; set => SetProperty(ref _lotId, value); }
-    public Guid? OriginHandlingUnitId { get => _originHandlingUnitId; set => SetProperty(ref _originHandlingUnitId, value); }
-    public Guid? DestinationHandlingUnitId { get => _destinationHandlingUnitId; set => SetProperty(ref _destinationHandlingUnitId, value); }
     public Product? Product { get => _product; set => SetProperty(ref _product, value); }
     public UOM? UOM { get => _uOM; set => SetProperty(ref _uOM, value); }
     public Location? OriginLocation { get => _originLocation; set => SetProperty(ref _originLocation, value); }

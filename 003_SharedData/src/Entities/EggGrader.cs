@@ -2,7 +2,4 @@ namespace Shared.Data.Entities;
 
 public class EggGrader : BaseDbEntity
 {
-    private string? _code;
-
-    public string? Code { get => _code; set => SetProperty(ref _code, value); }
 }

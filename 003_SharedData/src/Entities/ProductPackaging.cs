@@ -2,14 +2,12 @@ namespace Shared.Data.Entities;
 
 public class ProductPackaging : BaseDbEntity
 {
-    private Guid? _productId;
     private string? _name;
     private string? _packaging;
     private decimal _quantity;
     private string? _gTIN;
     private string? _altReference;
 
-    public Guid? ProductId { get => _productId; set => SetProperty(ref _productId, value); }
     public string? Name { get => _name; set => SetProperty(ref _name, value); }
     public string? Packaging { get => _packaging; set => SetProperty(ref _packaging, value); }
     public decimal Quantity { get => _quantity; set => SetProperty(ref _quantity, value); }

@@ -3,7 +3,7 @@ namespace Shared.DI.Attributes;
 /// <summary>
 /// Marks a service implementation with its kind and the interface it is registered under.
 /// </summary>
-[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+[AttributeUsage(AttributeTargets.Class)]
 public class ServiceAttribute(ServiceType serviceType, Type interfaceType) : Attribute
 {
     public ServiceType ServiceType { get; } = serviceType;

@@ -57,7 +57,7 @@ namespace Shared.Client.Network
                 disconnected -= value;
             }
         }
-        public IApiHub Hub { get => hub!; private set => hub = value; }
+        public IApiHub? Hub { get => hub; private set => hub = value; }
         public bool IsConnected => _connection?.State == HubConnectionState.Connected;
 
         public void StartReconnectionTask()
