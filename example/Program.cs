@@ -28,7 +28,7 @@ await apiClient.ConnectAsync();
 
 var login = new LoginWindowViewModel();
 var signedIn = false;
-login.RequestClose += (ok, result) => { signedIn = ok; if (ok) Console.WriteLine($"Signed in: {result.UserId} ({result.ApplicationMode})"); };
+login.RequestClose += (ok, _) => signedIn = ok;
 login.Username = username;
 await login.BackofficeLoginCommand.ExecuteAsync(password);
 if (signedIn)

@@ -22,6 +22,8 @@ public class DialogTests
     private static readonly Guid ShippingId = Guid.Parse("00000025-0000-4000-8000-000000000001");
     private static readonly Guid OrderId = Guid.Parse("00000025-0000-4000-8000-000000000002");
     private static readonly Guid OrderTypeId = Guid.Parse("00000019-0000-4000-8000-000000000002");
+    private static readonly Guid OrderWithoutLinesId = Guid.Parse("00000025-0000-4000-8000-000000000003");
+    private static readonly Guid TakenOrderId = Guid.Parse("00000025-0000-4000-8000-000000000004");
     private static readonly Guid TakenLineId = Guid.Parse("00000026-0000-4000-8000-000000000021");
     private static readonly Guid OpenLineId = Guid.Parse("00000026-0000-4000-8000-000000000022");
     private readonly ServerFixture _server;
@@ -64,9 +66,13 @@ public class DialogTests
     }
 
     [Fact]
-    public async Task J10_ec_search_hides_the_taken_line_and_confirm_returns_only_the_selected_lines()
+    public async Task J10_ec_search_hides_taken_lines_and_fully_taken_orders_and_confirm_returns_only_the_selected_lines()
     {
-        var search = new DocumentECSearchDialogViewModel(SeriesId, CustomerId, new() { [OrderId] = [TakenLineId] });
+        var search = new DocumentECSearchDialogViewModel(SeriesId, CustomerId, new()
+        {
+            [OrderId] = [TakenLineId],
+            [TakenOrderId] = [Guid.Parse("00000026-0000-4000-8000-000000000041")],
+        });
         (bool Ok, Document? Document)? closed = null;
         search.RequestClose += (ok, document) => closed = (ok, document);
 
@@ -75,6 +81,8 @@ public class DialogTests
             await Task.Delay(100);
         Assert.Equal((CustomerId, SeriesId), (search.SelectedCustomer?.Id, search.SelectedSeries?.Id));
         Assert.All(search.Documents, d => Assert.Equal(OrderTypeId, d.DocumentTypeId));
+        // The seed lists the fully taken order before this one, so it was passed over.
+        Assert.DoesNotContain(search.Documents, d => d.Id == TakenOrderId);
 
         search.SelectedDocument = search.Documents.First(d => d.Id == OrderId);
         var line = Assert.Single(search.DocumentLines);
@@ -100,6 +108,7 @@ public class DialogTests
         await fulfillment.LoadDataAsync();
         Assert.All(fulfillment.Documents, d => Assert.Equal(OrderTypeId, d.DocumentTypeId));
         var order = fulfillment.Documents.Single(d => d.Id == OrderId);
+        Assert.DoesNotContain(fulfillment.Documents, d => d.Id == OrderWithoutLinesId);
 
         await fulfillment.ConfirmCommand.ExecuteAsync(null);
         Assert.Null(closed);

@@ -141,6 +141,10 @@ public class PrintingTests : IDisposable
         var job = Assert.Single(Jobs());
         Assert.Equal(1, job.GetProperty("Copies").GetInt32());
         Assert.Equal(0, job.GetProperty("DataSources").GetProperty("QRCodes").GetArrayLength());
+
+        // The seed has no shipping note of yesterday.
+        dialog.SelectedDate = DateTime.Today.AddDays(-1);
+        await Until(() => dialog.Documents.Count == 0);
     }
 
     [Fact]
@@ -155,5 +159,8 @@ public class PrintingTests : IDisposable
 
         Assert.Equal(["HU0002", "HU0001"], dialog.HandlingUnits.Select(p => p.Value.Code));
         Assert.Equal([Pallet1, Pallet2], Identifiers(Assert.Single(Jobs()).GetProperty("DataSources").GetProperty("PalletLabel")));
+
+        dialog.SelectedDate = DateTime.Today.AddDays(-1);
+        await Until(() => dialog.HandlingUnits.Count == 0);
     }
 }

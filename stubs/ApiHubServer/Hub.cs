@@ -149,8 +149,8 @@ internal sealed class Hub(RecordStore store)
         var (entity, operation) = (match.Groups[1].Value, match.Groups[2].Value);
         return (entity, operation) switch
         {
-            ("Auth", "Login") => SignIn(u => Same(Get(u, "username"), args[0]) && Same(Get(u, "password"), args[1])),
-            ("Auth", "LoginWithPinCode") => SignIn(u => Same(Get(u, "pinCode"), args[0])),
+            ("Auth", "Login") => SignIn(u => Same(Get(u, "username"), args[0]) && Text(Get(u, "password")) == Text(args[1])),
+            ("Auth", "LoginWithPinCode") => SignIn(u => Text(Get(u, "pinCode")) == Text(args[0])),
             ("Hub", "GetConnectedTerminalIds") => new JsonArray([.. _connections.Keys
                 .Select(c => Guid.TryParse(c.TerminalId, out var id) ? id.ToString() : null).OfType<string>().Distinct().Select(id => (JsonNode)id)]),
             ("DocumentLease", _) => await LeaseAsync(caller, operation, args),
@@ -218,7 +218,7 @@ internal sealed class Hub(RecordStore store)
                 return records.Count;
             case "GetPaginated" or "GetPaginatedOfTypeAndSeries":
                 var numbers = args.Select((a, i) => (a, i)).Where(x => x.a?.GetValueKind() == JsonValueKind.Number).ToList();
-                int page = Math.Max(1, numbers[0].a!.GetValue<int>()), size = numbers[1].a!.GetValue<int>();
+                int page = numbers[0].a!.GetValue<int>(), size = numbers[1].a!.GetValue<int>();
                 var search = args.Skip(numbers[1].i + 1).FirstOrDefault(a => a?.GetValueKind() == JsonValueKind.String);
                 var hits = records.Where(r => Contains(r, Text(search))).ToList();
                 return new JsonObject

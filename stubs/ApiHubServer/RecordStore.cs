@@ -146,16 +146,6 @@ internal sealed class RecordStore
         return IsDate(x, out var dx) && IsDate(y, out var dy) ? dx.Date == dy.Date : x.Equals(y, StringComparison.OrdinalIgnoreCase);
     }
 
-    static int Compare(JsonNode? a, JsonNode b)
-    {
-        string? x = Text(a), y = Text(b);
-        if (IsDate(x, out var dx) && IsDate(y, out var dy))
-            return dx.CompareTo(dy);
-        if (double.TryParse(x, CultureInfo.InvariantCulture, out var nx) && double.TryParse(y, CultureInfo.InvariantCulture, out var ny))
-            return nx.CompareTo(ny);
-        return string.Compare(x, y, StringComparison.OrdinalIgnoreCase);
-    }
-
     /// <summary>When the record last changed, in UTC.</summary>
     public static DateTime? Time(JsonObject record) =>
         new[] { "updatedAt", "lastModified", "createdAt" }
@@ -192,8 +182,7 @@ internal sealed class RecordStore
     /// <summary>
     /// Whether a record passes one filter field, null when the record has no such field. Beside plain
     /// equality: a list against the singular field ("Ids" against id, "DocumentStatusIds" against
-    /// documentStatusId), "Excluded…" lists, "…Search" text, "Min…"/"Max…" bounds and "Has…" (the
-    /// field is non-empty).
+    /// documentStatusId).
     /// </summary>
     public static bool? Test(JsonObject record, string name, JsonNode value)
     {
@@ -202,18 +191,8 @@ internal sealed class RecordStore
 
         if (Any(name, v => Same(v, value)) is { } plain)
             return plain;
-        if (name.StartsWith("Excluded", StringComparison.OrdinalIgnoreCase) && value is JsonArray)
-            return Test(record, name[8..], value) != true;
         if (value is JsonArray list && name.EndsWith('s'))
             return Any(name[..^1], v => list.Any(x => Same(v, x)));
-        if (name.EndsWith("Search", StringComparison.OrdinalIgnoreCase))
-            return Any(name[..^6], v => Text(v)?.Contains(Text(value)!, StringComparison.OrdinalIgnoreCase) == true);
-        if (name.StartsWith("Min", StringComparison.OrdinalIgnoreCase))
-            return Any(name[3..], v => Compare(v, value) >= 0);
-        if (name.StartsWith("Max", StringComparison.OrdinalIgnoreCase))
-            return Any(name[3..], v => Compare(v, value) <= 0);
-        if (name.StartsWith("Has", StringComparison.OrdinalIgnoreCase))
-            return Any(name[3..], v => Same(JsonValue.Create(v is JsonArray a ? a.Count > 0 : v is not null && Text(v) is not ("" or "false")), value));
         return null;
     }
 

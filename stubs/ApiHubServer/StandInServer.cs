@@ -11,16 +11,16 @@ public static class StandInServer
 {
     /// <summary>
     /// Starts the stand-in on <paramref name="url"/> (e.g. "http://127.0.0.1:5080") with the records of
-    /// <paramref name="seedPath"/> (default: seed.json beside the program). The caller disposes the app.
+    /// seed.json beside the program. The caller disposes the app.
     /// </summary>
-    public static async Task<WebApplication> StartAsync(string url, string? seedPath = null)
+    public static async Task<WebApplication> StartAsync(string url)
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
         builder.WebHost.UseUrls(url);
         builder.Logging.SetMinimumLevel(LogLevel.Warning);
         builder.Services.Configure<HostOptions>(options => options.ShutdownTimeout = TimeSpan.FromSeconds(2));
 
-        var hub = new Hub(RecordStore.Load(seedPath ?? Path.Combine(AppContext.BaseDirectory, "seed.json")));
+        var hub = new Hub(RecordStore.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")));
         var app = builder.Build();
         app.UseWebSockets();
 
