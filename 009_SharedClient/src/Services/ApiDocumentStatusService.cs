@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using Shared.Client.Interfaces;
 using Shared.Data.Entities;
 using Shared.Interfaces;
+using static Shared.Client.Services.ListCacheKeys;
 
 namespace Shared.Client.Services;
 

@@ -3,6 +3,7 @@ using Shared.Client.Interfaces;
 using Shared.Data.Entities;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
+using static Shared.Client.Services.ListCacheKeys;
 
 namespace Shared.Client.Services;
 
