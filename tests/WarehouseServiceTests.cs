@@ -19,6 +19,8 @@ public class WarehouseServiceTests
     private static readonly Guid Pavilion3 = Guid.Parse("00000007-0000-4000-8000-000000000008");
     private static readonly Guid Cages = Guid.Parse("00000010-0000-4000-8000-000000000004");
     private static readonly Guid FreeRange = Guid.Parse("00000010-0000-4000-8000-000000000002");
+    private static readonly Guid Pallet1 = Guid.Parse("00000016-0000-4000-8000-000000000001");
+    private static readonly Guid ColdStore = Guid.Parse("00000007-0000-4000-8000-000000000007");
     private readonly ServerFixture _server;
 
     public WarehouseServiceTests(ServerFixture server)
@@ -49,27 +51,25 @@ public class WarehouseServiceTests
     }
 
     [Fact]
-    public async Task J23_stock_movement_document_takes_the_final_status_and_the_stock_level()
+    public async Task J23_stock_movement_document_takes_the_final_status_and_the_stock_level_and_is_listed_by_its_type_and_series()
     {
         var helper = new StockMovementHelperService(Get<IDocumentStatusService>(), Get<IDocumentTypeDocumentStatusMappingService>(), Get<IDocumentTypeService>());
-        var unit = new UOM { Name = "Unidade" };
-        var stock = new StockLevel
-        {
-            Product = new Product { Name = "Ovos M" }, ProductPackaging = new ProductPackaging(), Location = new Location { Name = "Armazém de expedição" },
-            HandlingUnit = new HandlingUnit { Code = "HU0001" }, Lot = new Lot { Code = "L-1" }, UOM = unit, Quantity = 360, Available = 360,
-            BaseUOM = unit, BaseQuantity = 360, BaseAvailable = 360, UOMFactor = 1,
-        };
-        var series = new Series { Name = "2025" };
-        var destination = new Location { Name = "Armazém de frio" };
+        var stock = (await Get<IInventoryService>().Inventory_GetStockLevelsAsync(new InventoryFilter { HandlingUnitId = Pallet1 }))[0];
+        var series = (await Get<ISeriesService>().GetAllAsync([]))[0];
+        var destination = (await Get<ILocationService>().FindByIdAsync(ColdStore));
 
         var document = await helper.CreateBasicDocumentAsync(series, stock, destination);
+        var saved = await Get<IDocumentService>().SaveDocumentAsync(document);
+        var listed = await Get<IDocumentService>().GetPaginatedOfTypeAndSeriesAsync(document.DocumentType!.Id, series.Id, 1, 50);
 
         Assert.Equal(("Stock movement", "FECHADO"), (document.DocumentType?.Name, document.DocumentStatus?.Code));
         Assert.Equal((series, DateTime.Today, stock.Location, destination), (document.Series, document.Date, document.OriginLocation, document.DestinationLocation));
         var line = Assert.Single(document.DocumentLines!);
         var allocation = Assert.Single(line.DocumentLineAllocations!);
-        Assert.Equal((stock.Product, 360m, unit), (line.Product, line.Quantity, line.UOM));
-        Assert.Equal((stock.Product, 360m, unit, stock.Lot, stock.HandlingUnit, stock.HandlingUnit, stock.Location, destination),
+        Assert.Equal((stock.Product, 180m, stock.UOM), (line.Product, line.Quantity, line.UOM));
+        Assert.Equal((stock.Product, 180m, stock.UOM, stock.Lot, stock.HandlingUnit, stock.HandlingUnit, stock.Location, destination),
             (allocation.Product, allocation.Quantity, allocation.UOM, allocation.Lot, allocation.OriginHandlingUnit, allocation.DestinationHandlingUnit, allocation.OriginLocation, allocation.DestinationLocation));
+        Assert.Contains(saved.Id, listed.Items.Select(d => d.Id));
+        Assert.All(listed.Items, d => Assert.Equal((document.DocumentType.Id, series.Id), (d.DocumentTypeId, d.SeriesId)));
     }
 }

@@ -157,6 +157,18 @@ internal sealed class Hub(RecordStore store)
             ("Release", _) => Release(operation, args),
             ("ReportFile", "Duplicate" or "Rename") => await CopyReportAsync(caller, operation == "Rename", Text(args[0])!, Text(args[1])!),
             ("Document", "GetDocumentWithRelatedList") => Related(Text(args[0])),
+            ("Document", "SetDocumentStatus") => await SetStatusAsync(caller, args),
+            ("Inventory", _) => Inventory(operation, args),
+            ("LotSequenceCounter", "GetNextSequenceNumber") => await NextAsync(caller, "LotSequenceCounter",
+                new() { ["seriesId"] = args[0]?.DeepClone(), ["packingCenterLocationId"] = args[1]?.DeepClone(), ["productionDate"] = args[2]?.DeepClone() }),
+            ("SequenceCounter", "GetNextLpnNumber") => await NextAsync(caller, "SequenceCounter",
+                new() { ["type"] = "LPN", ["seriesId"] = Get(args[0]!.AsObject(), "id")?.DeepClone(), ["locationId"] = Get(args[1]!.AsObject(), "id")?.DeepClone(), ["date"] = args[2]?.DeepClone() }),
+            ("SequenceCounter", "GetNextSsccNumber") => await SsccAsync(caller, Text(args[0])!, Text(args[1])!),
+            ("PackagingMaterial", "GetPackagingMaterialStock") => PackagingMaterialStock(args),
+            ("Product", "GetOfType") => Read(target, entity, "GetByProductTypeId", args),
+            ("ProductionRun", "GetUnfinished" or "FindUnfinished") => Unfinished(operation == "FindUnfinished" ? Text(args[0]) : null),
+            ("ProductionRun", _) when operation.EndsWith("ByEggGraderId") || operation.StartsWith("ConfirmBatch") => await ChangeRunAsync(caller, operation, args),
+            ("TerminalPrinter", "SyncAll") => await SyncPrintersAsync(caller, Text(args[0]), args[1]!.AsArray()),
             _ when match.Success && (operation is "Add" or "Update" or "Delete" or "SyncMany" || operation.StartsWith("Save")) =>
                 await WriteAsync(caller, entity, operation, args),
             // Report files come without their content unless a call asks for it (includeContent).
@@ -206,6 +218,10 @@ internal sealed class Hub(RecordStore store)
             return index >= 0 && index + step >= 0 && index + step < records.Count ? index + step : null;
         }
 
+        // The document reads that take (documentTypeId, seriesId, …) keep the documents of that type and series.
+        if (entity == "Document" && operation is "GetFirst" or "GetLast" or "GetNext" or "GetPrevious" or "GetPaginatedOfTypeAndSeries" or "GetLastDate")
+            records = [.. records.Where(r => Matches(r, new() { ["documentTypeId"] = args[0]?.DeepClone(), ["seriesId"] = args[1]?.DeepClone() }))];
+
         switch (operation)
         {
             case "FindById" or "GetById":
@@ -233,6 +249,9 @@ internal sealed class Hub(RecordStore store)
                 return List(records.Where(r => Time(r) > since));
             case "GetLastUpdatedAt":
                 return records.Select(Time).Max()?.ToString("o");
+            case "GetLastDate":
+                return records.Select(r => DateTime.TryParse(Text(Get(r, "date")), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out var date) ? date : (DateTime?)null)
+                    .Max()?.ToString("o");
             case "GetFirst":
                 return records.FirstOrDefault();
             case "GetLast":
@@ -286,6 +305,139 @@ internal sealed class Hub(RecordStore store)
         var document = documents.FirstOrDefault(d => Same(Get(d, "id"), id));
         return new JsonArray([.. documents.Where(d => d == document || document is not null
             && (Same(Get(d, "relatedDocumentId"), id) || Same(Get(document, "relatedDocumentId"), Get(d, "id"))))]);
+    }
+
+    /// <summary>Stores a record and tells the other connections of the change.</summary>
+    async Task<JsonObject> StoreAsync(HubConnection caller, string entity, JsonObject record, bool delete = false)
+    {
+        var written = store.Write(entity, record, delete)!.Value;
+        await AnnounceAsync(caller, entity, written);
+        return written.Record;
+    }
+
+    /// <summary>The document with the status of that code.</summary>
+    async Task<JsonNode?> SetStatusAsync(HubConnection caller, JsonArray args)
+    {
+        var document = store.Find("Document", Text(args[0])) ?? throw new InvalidOperationException($"Document {Text(args[0])} was not found.");
+        var status = store.Records("DocumentStatus").FirstOrDefault(s => Same(Get(s, "code"), args[1]))
+            ?? throw new InvalidOperationException($"Document status {Text(args[1])} was not found.");
+        Set(document, "documentStatusId", Get(status, "id")?.DeepClone());
+        Set(document, "documentStatus", status);
+        return await StoreAsync(caller, "Document", document);
+    }
+
+    /// <summary>
+    /// Stock is read from the seeded StockLevel records (which carry what both stock level models need)
+    /// and StockMovement records, filtered by the filter's fields.
+    /// </summary>
+    JsonNode? Inventory(string operation, JsonArray args)
+    {
+        var filter = args.OfType<JsonObject>().FirstOrDefault();
+        var levels = store.Records("StockLevel").Where(r => Matches(r, filter)).ToList();
+        var productIds = args.OfType<JsonArray>().FirstOrDefault();
+        var ofProducts = levels.Where(l => productIds is null || productIds.Any(id => Same(id, RefId(l, "product")))).ToList();
+
+        switch (operation)
+        {
+            case "GetStockLevels" or "GetRawStockLevels":
+                return new JsonArray([.. levels]);
+            case "GetStockHistory":
+                return new JsonArray([.. store.Records("StockMovement").Where(r => Matches(r, filter))]);
+            case "GetCurrentStockForProducts":
+                return new JsonObject(ofProducts.GroupBy(l => RefId(l, "product")!).Select(g => KeyValuePair.Create(g.Key, (JsonNode?)Sum(g))));
+            case "GetCurrentStockForProductsAndPackagings":
+                return new JsonArray([.. ofProducts.GroupBy(l => (Product: RefId(l, "product"), Packaging: RefId(l, "productPackaging")))
+                    .Select(g => new JsonObject { ["productId"] = g.Key.Product, ["productPackagingId"] = g.Key.Packaging, ["quantity"] = Sum(g) })]);
+            case "GetStockBalance":
+                return new JsonObject { ["onHand"] = Sum(levels.Where(l => Same(args[0], RefId(l, "product")))) };
+            case "GetHandlingUnitsInLocation":
+                return new JsonArray([.. levels.Where(l => Same(args[0], RefId(l, "location"))
+                        && (args[1] is null || Get(l, "product") is JsonObject p && Same(Get(p, "productTypeId"), args[1])))
+                    .Select(l => Get(l, "handlingUnit")).OfType<JsonObject>().DistinctBy(u => Text(Get(u, "id"))).Select(u => u.DeepClone())]);
+        }
+        throw NoRule($"Inventory_{operation}");
+    }
+
+    static decimal Sum(IEnumerable<JsonObject> items, string field = "quantity") =>
+        items.Sum(i => decimal.Parse(Text(Get(i, field)) ?? "0", CultureInfo.InvariantCulture));
+
+    /// <summary>The id of a record's embedded reference.</summary>
+    static string? RefId(JsonObject record, string reference) => Get(record, reference) is JsonObject o ? Text(Get(o, "id")) : null;
+
+    /// <summary>The next number of the counter record with these key fields (created at 1), which goes up by one.</summary>
+    async Task<long> NextAsync(HubConnection caller, string entity, JsonObject key)
+    {
+        var counter = store.Records(entity).FirstOrDefault(c => key.All(k => Same(Get(c, k.Key), k.Value))) ?? key;
+        var number = long.TryParse(Text(Get(counter, "nextNumber")), out var next) ? next : 1;
+        Set(counter, "nextNumber", number + 1);
+        await StoreAsync(caller, entity, counter);
+        return number;
+    }
+
+    /// <summary>The next SSCC of a GS1 prefix: extension digit, prefix, serial and GS1 check digit, 18 digits.</summary>
+    async Task<long> SsccAsync(HubConnection caller, string prefix, string extensionDigit)
+    {
+        if (!Regex.IsMatch(extensionDigit + prefix, @"^\d{2,17}$"))
+            throw new InvalidOperationException($"GS1 prefix {prefix} with extension digit {extensionDigit} is not an SSCC start.");
+        var serial = await NextAsync(caller, "SequenceCounter", new() { ["type"] = "SSCC", ["gs1Prefix"] = prefix, ["extensionDigit"] = extensionDigit });
+        var body = extensionDigit + prefix + serial.ToString().PadLeft(16 - prefix.Length, '0');
+        var check = (10 - body.Reverse().Select((c, i) => (c - '0') * (i % 2 == 0 ? 3 : 1)).Sum() % 10) % 10;
+        return long.Parse(body + check);
+    }
+
+    /// <summary>
+    /// Each packaging material of the pack spec product (PackSpecMaterial records: product, uom,
+    /// quantity per unit) with the quantity needed for <c>quantity</c> units and the stock of it at the location.
+    /// </summary>
+    JsonNode PackagingMaterialStock(JsonArray args) =>
+        new JsonArray([.. store.Records("PackSpecMaterial").Where(m => Same(Get(m, "packSpecProductId"), Get(args[0]!.AsObject(), "id"))).Select(m => new JsonObject
+        {
+            ["product"] = Get(m, "product")?.DeepClone(),
+            ["uom"] = Get(m, "uom")?.DeepClone(),
+            ["requiredQuantity"] = Sum([m]) * args[1]!.GetValue<decimal>(),
+            ["availableQuantity"] = Sum(store.Records("StockLevel").Where(l => Same(Get(m, "productId"), RefId(l, "product")) && Same(args[2], RefId(l, "location")))),
+        })]);
+
+    /// <summary>The production runs with no end yet (of one egg grader: the first of them).</summary>
+    JsonNode? Unfinished(string? eggGraderId)
+    {
+        var runs = store.Records("ProductionRun").Where(r => Text(Get(r, "endDateTime")) is null or "" || Text(Get(r, "endDateTime"))!.StartsWith("0001-")).ToList();
+        return eggGraderId is null ? new JsonArray([.. runs]) : runs.FirstOrDefault(r => Same(Get(r, "eggGraderId"), eggGraderId));
+    }
+
+    /// <summary>
+    /// Counts one more of the run product with that GTIN on the egg grader's unfinished run
+    /// (Quantity or ReportedQuantity), or confirms a batch of a run (FinishedGoodsConfirmed or
+    /// ByproductsConfirmed); null when there is no such run, product or batch.
+    /// </summary>
+    async Task<JsonNode?> ChangeRunAsync(HubConnection caller, string operation, JsonArray args)
+    {
+        var run = operation.StartsWith("ConfirmBatch") ? store.Find("ProductionRun", Text(args[0])) : Unfinished(Text(args[0])) as JsonObject;
+        var (list, field) = operation switch
+        {
+            "ConfirmBatchByproducts" => ("productionBatches", "byproductsConfirmed"),
+            "ConfirmBatchFinishedProducts" => ("productionBatches", "finishedGoodsConfirmed"),
+            _ when operation.Contains("Reported") => ("productionRunProducts", "reportedQuantity"),
+            _ => ("productionRunProducts", "quantity"),
+        };
+        var item = (run is null ? null : Get(run, list) as JsonArray)?.OfType<JsonObject>().FirstOrDefault(i => list == "productionBatches"
+            ? Same(Get(i, "id"), args[1])
+            : Resolve(i, "gtin").Any(f => Same(f.Value, args[1])));
+        if (item is null)
+            return null;
+        Set(item, field, field.EndsWith("Confirmed") ? (JsonNode)true : Sum([item], field) + 1);
+        return await StoreAsync(caller, "ProductionRun", run!);
+    }
+
+    /// <summary>The terminal's printers replaced by the given names; gives the terminal's printers.</summary>
+    async Task<JsonNode> SyncPrintersAsync(HubConnection caller, string? terminalId, JsonArray names)
+    {
+        var printers = store.Records("TerminalPrinter").Where(p => Same(Get(p, "terminalId"), terminalId)).ToList();
+        foreach (var printer in printers.Where(p => !names.Any(n => Same(Get(p, "name"), n))))
+            await StoreAsync(caller, "TerminalPrinter", printer, delete: true);
+        foreach (var name in names.Where(n => !printers.Any(p => Same(Get(p, "name"), n))))
+            await StoreAsync(caller, "TerminalPrinter", new JsonObject { ["id"] = null, ["terminalId"] = terminalId, ["name"] = name?.DeepClone() });
+        return new JsonArray([.. store.Records("TerminalPrinter").Where(p => Same(Get(p, "terminalId"), terminalId))]);
     }
 
     /// <summary>Duplicate or rename a report file; the new id is "typeId/name.frx".</summary>

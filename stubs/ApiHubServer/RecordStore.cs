@@ -96,15 +96,22 @@ internal sealed class RecordStore
         }
     }
 
-    /// <summary>Gives the embedded records of a written record that carry a null id an id of their own.</summary>
+    /// <summary>
+    /// Gives the embedded records of a written record that carry a null id an id of their own, and, as
+    /// the server's database does, sets a reference's id from its embedded record where the id is
+    /// missing ("documentType" sets "documentTypeId").
+    /// </summary>
     static void AssignNestedIds(JsonObject record)
     {
-        foreach (var child in record.SelectMany(p => Children(p.Value)))
-        {
-            if (child.Any(p => p.Key.Equals("id", StringComparison.OrdinalIgnoreCase) && p.Value is null))
-                Set(child, "id", Guid.NewGuid().ToString());
-            AssignNestedIds(child);
-        }
+        foreach (var (key, value) in record.ToList())
+            foreach (var child in Children(value))
+            {
+                if (child.Any(p => p.Key.Equals("id", StringComparison.OrdinalIgnoreCase) && p.Value is null))
+                    Set(child, "id", Guid.NewGuid().ToString());
+                if (value is JsonObject && Get(record, key + "Id") is null && Get(child, "id") is { } id)
+                    Set(record, key + "Id", id.DeepClone());
+                AssignNestedIds(child);
+            }
     }
 
     List<JsonObject> Group(string entity) =>
