@@ -21,6 +21,8 @@ public class DialogTests
     private static readonly Guid CustomerId = Guid.Parse("00000023-0000-4000-8000-000000000001");
     private static readonly Guid ShippingId = Guid.Parse("00000025-0000-4000-8000-000000000001");
     private static readonly Guid OrderId = Guid.Parse("00000025-0000-4000-8000-000000000002");
+    private static readonly Guid OtherShippingId = Guid.Parse("00000025-0000-4000-8000-000000000005");
+    private static readonly Guid OtherSeriesId = Guid.Parse("00000022-0000-4000-8000-000000000002");
     private static readonly Guid OrderTypeId = Guid.Parse("00000019-0000-4000-8000-000000000002");
     private static readonly Guid OrderWithoutLinesId = Guid.Parse("00000025-0000-4000-8000-000000000003");
     private static readonly Guid TakenOrderId = Guid.Parse("00000025-0000-4000-8000-000000000004");
@@ -118,7 +120,7 @@ public class DialogTests
     }
 
     [Fact]
-    public async Task J12_open_shippings_lists_exit_documents_and_confirm_and_cancel_close()
+    public async Task J12_open_shippings_lists_exit_documents_narrowed_to_the_chosen_customer_and_series_and_confirm_and_cancel_close()
     {
         var shippings = new SearchOpenShippingsDialogViewModel(Get<ICustomerService>(), Get<IDocumentService>(), Get<IDocumentTypeService>(), Get<ISeriesService>());
         var closes = new List<(bool Ok, Document? Document)>();
@@ -129,6 +131,19 @@ public class DialogTests
         Assert.Contains(shippings.Customers, c => c.Id == CustomerId);
         Assert.DoesNotContain(shippings.Documents, d => d.Id == OrderId);
         var shipping = shippings.Documents.Single(d => d.Id == ShippingId);
+        Assert.Contains(shippings.Documents, d => d.Id == OtherShippingId);
+
+        // Each choice refreshes the list on its own; the next one waits for it.
+        async Task<Guid?[]> ListedAfter(Action choose, Func<Document, bool> last)
+        {
+            choose();
+            for (var i = 0; i < 100 && !(shippings.Documents.Count > 0 && last(shippings.Documents[^1])); i++)
+                await Task.Delay(100);
+            return [.. shippings.Documents.Select(d => d.Id)];
+        }
+        Assert.Equal([ShippingId], await ListedAfter(() => shippings.SelectedCustomer = shippings.Customers.Single(c => c.Id == CustomerId), d => d.Id == ShippingId));
+        await ListedAfter(() => shippings.SelectedCustomer = null, d => d.Id == OtherShippingId);
+        Assert.Equal([OtherShippingId], await ListedAfter(() => shippings.SelectedSeriesId = OtherSeriesId, d => d.Id == OtherShippingId));
 
         Assert.False(shippings.ConfirmCommand.CanExecute(null));
         shippings.SelectedDocument = shipping;

@@ -2,6 +2,7 @@ using System.Text.Json;
 using MessagePack;
 using Microsoft.Extensions.DependencyInjection;
 using Shared.Client.Services;
+using Shared.Common.Dtos;
 using Shared.Client.ViewModels;
 using Shared.Data.Entities;
 using Shared.QR.MessagePack.Models;
@@ -20,9 +21,10 @@ public class PrintingTests : IDisposable
     private static readonly Guid ShippingNote = Guid.Parse("00000025-0000-4000-8000-000000000001");
     private static readonly Guid CustomerOrder = Guid.Parse("00000025-0000-4000-8000-000000000002");
     private static readonly DocumentType ShippingNoteType = new() { Id = Guid.Parse("00000019-0000-4000-8000-000000000003") };
-    private static readonly Location Warehouse = new() { Id = Guid.Parse("00000007-0000-4000-8000-000000000006") };
+    private static readonly Guid Warehouse = Guid.Parse("00000007-0000-4000-8000-000000000006"), ColdStore = Guid.Parse("00000007-0000-4000-8000-000000000007");
+    private static readonly Guid ColdStoreShippingNote = Guid.Parse("00000025-0000-4000-8000-000000000005");
     private const string DocumentReport = "document/Guia de remessa.frx", PalletReport = "pallet/Etiqueta de palete.frx";
-    private const string Pallet1 = "356012340000000017", Pallet2 = "356012340000000024";
+    private const string Pallet1 = "356012340000000017", Pallet2 = "356012340000000024", Pallet3 = "356012340000000031";
 
     private readonly ServerFixture _server;
     private readonly string _spool = Path.Combine(Path.GetTempPath(), $"spool-{Guid.NewGuid():N}");
@@ -89,14 +91,19 @@ public class PrintingTests : IDisposable
     }
 
     [Fact]
-    public async Task J6_product_labels_print_the_given_products()
+    public async Task J6_product_labels_print_the_given_products_and_a_package_label_its_product_row()
     {
         Guid[] products = [Guid.Parse("00000013-0000-4000-8000-000000000001"), Guid.Parse("00000013-0000-4000-8000-000000000003")];
+        var box = new PackagingLabelDto { Product = new() { Reference = "OVM12" }, ProductPackaging = new() { Name = "Caixa 12" }, Quantity = 12, Lot = new() { Code = "L-1" } };
 
         await _server.Services.GetRequiredService<ProductPrintingService>().PrintProductsAsync([.. products], "product/Etiqueta de produto.frx", "P2", 1);
+        await Printing.PrintPackageLabel("package/Etiqueta de caixa.frx", box, "P2", 1);
 
-        var rows = Assert.Single(Jobs()).GetProperty("DataSources").GetProperty("ProductLabels");
+        var rows = Jobs().Single(j => j.GetProperty("DataSources").TryGetProperty("ProductLabels", out _)).GetProperty("DataSources").GetProperty("ProductLabels");
         Assert.Equal(products, rows.EnumerateArray().Select(r => r.GetProperty("Id").GetGuid()));
+        var label = Jobs().Single(j => j.GetProperty("DataSources").TryGetProperty("PackagingLabel", out _)).GetProperty("DataSources").GetProperty("PackagingLabel")[0];
+        Assert.Equal(("OVM12", "Caixa 12", 12m, "L-1"), (label.GetProperty("Product").GetProperty("Reference").GetString(),
+            label.GetProperty("ProductPackaging").GetProperty("Name").GetString(), label.GetProperty("Quantity").GetDecimal(), label.GetProperty("Lot").GetProperty("Code").GetString()));
     }
 
     [Fact]
@@ -128,11 +135,13 @@ public class PrintingTests : IDisposable
     }
 
     [Fact]
-    public async Task J8_choosing_a_warehouse_lists_the_days_documents_of_the_type_and_print_spools_the_selected_one()
+    public async Task J8_dialog_lists_the_warehouses_and_choosing_one_and_a_date_lists_its_documents_of_the_type_and_print_spools_the_selected_one()
     {
         var dialog = new ReprintDocumentViewModel(ShippingNoteType, "P4", DocumentReport);
 
-        dialog.SelectedWarehouse = Warehouse;
+        await Until(() => dialog.Warehouses is not null);
+        Assert.Equal([Warehouse, ColdStore], dialog.Warehouses.Select(w => w.Id!.Value));
+        dialog.SelectedWarehouse = dialog.Warehouses[0];
         await Until(() => dialog.Documents.Count > 0);
         dialog.SelectedDocument = Assert.Single(dialog.Documents);
         await dialog.PrintCommand.ExecuteAsync(null);
@@ -142,17 +151,22 @@ public class PrintingTests : IDisposable
         Assert.Equal(1, job.GetProperty("Copies").GetInt32());
         Assert.Equal(0, job.GetProperty("DataSources").GetProperty("QRCodes").GetArrayLength());
 
-        // The seed has no shipping note of yesterday.
+        // The seed has no shipping note of yesterday in this warehouse, and one in the cold store.
         dialog.SelectedDate = DateTime.Today.AddDays(-1);
         await Until(() => dialog.Documents.Count == 0);
+        dialog.SelectedWarehouse = dialog.Warehouses[1];
+        await Until(() => dialog.Documents.Count > 0);
+        Assert.Equal(ColdStoreShippingNote, Assert.Single(dialog.Documents).Id);
     }
 
     [Fact]
-    public async Task J9_choosing_a_warehouse_lists_the_days_pallets_and_print_spools_the_labels_of_the_units_document()
+    public async Task J9_dialog_lists_the_warehouses_and_choosing_one_and_a_date_lists_its_pallets_and_print_spools_the_labels_of_the_units_document()
     {
         var dialog = new ReprintLabelsViewModel(ShippingNoteType, "P5", PalletReport);
 
-        dialog.SelectedWarehouse = Warehouse;
+        await Until(() => dialog.Warehouses is not null);
+        Assert.Equal([Warehouse, ColdStore], dialog.Warehouses.Select(w => w.Id!.Value));
+        dialog.SelectedWarehouse = dialog.Warehouses[0];
         await Until(() => dialog.HandlingUnits.Count == 2);
         dialog.SelectedHandlingUnit = dialog.HandlingUnits[1];
         await dialog.PrintCommand.ExecuteAsync(null);
@@ -162,5 +176,8 @@ public class PrintingTests : IDisposable
 
         dialog.SelectedDate = DateTime.Today.AddDays(-1);
         await Until(() => dialog.HandlingUnits.Count == 0);
+        dialog.SelectedWarehouse = dialog.Warehouses[1];
+        await Until(() => dialog.HandlingUnits.Count > 0);
+        Assert.Equal("HU0003", Assert.Single(dialog.HandlingUnits).Value.Code);
     }
 }

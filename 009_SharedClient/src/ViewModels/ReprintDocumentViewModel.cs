@@ -15,6 +15,7 @@ namespace Shared.Client.ViewModels
     public partial class ReprintDocumentViewModel : ObservableObject
     {
         private readonly IDocumentService _documentService;
+        private readonly ILocationService _locationService;
         private readonly DocumentPrintingService _documentPrintingService;
         private readonly DocumentType _documentType;
         private readonly string _printer;
@@ -36,13 +37,19 @@ namespace Shared.Client.ViewModels
         public ReprintDocumentViewModel(DocumentType documentType, string printer, string reportFile)
         {
             _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+            _locationService = ServiceLocator.GetRequiredService<ILocationService>();
             _documentPrintingService = ServiceLocator.GetRequiredService<DocumentPrintingService>();
             _documentType = documentType;
             _printer = printer;
             _reportFile = reportFile;
             documents = new ObservableCollection<Document>();
             selectedDate = DateTime.Today;
+            // The warehouses load with the dialog and are not awaited; the list fills when they come.
+            _ = LoadWarehouses();
         }
+
+        private async Task LoadWarehouses() =>
+            Warehouses = await _locationService.GetAllAsync(new LocationFilter { TypeId = LocationType.WarehouseId });
 
         // The list follows the chosen warehouse and date; a refresh that fails (no warehouse yet)
         // leaves it empty.

@@ -79,12 +79,17 @@ public partial class SearchOpenShippingsDialogViewModel(
             Customers.Add(customer);
     }
 
+    // A change of customer or series narrows the list to it.
+    partial void OnSelectedCustomerChanged(Customer? value) => _ = RefreshDocuments();
+
+    partial void OnSelectedSeriesIdChanged(Guid? value) => _ = RefreshDocuments();
+
     private async Task RefreshDocuments()
     {
         Documents.Clear();
         // Only documents of the ExitSimple type are fetched, and a null Id on that type throws
-        // here.
-        var filter = new DocumentFilter { DocumentTypeId = _exDocumentType.Id!.Value };
+        // here. The customer and series narrow the list only when chosen.
+        var filter = new DocumentFilter { DocumentTypeId = _exDocumentType.Id!.Value, CustomerId = SelectedCustomer?.Id, SeriesId = SelectedSeriesId };
         foreach (var document in await _documentService.GetAllAsync(null, filter))
             Documents.Add(document);
     }

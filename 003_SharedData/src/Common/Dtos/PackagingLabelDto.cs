@@ -1,9 +1,11 @@
+using Shared.Common.Dtos.Print;
+
 namespace Shared.Common.Dtos;
 
 /// <summary>
-/// The "PackagingLabel" data source of a package label report; its fields are filled by the caller
-/// for the layout.
+/// The "PackagingLabel" data source of a package label report: a box's label shows what one product
+/// row of the pallet label shows, filled by the caller.
 /// </summary>
-public class PackagingLabelDto
+public class PackagingLabelDto : HandlingUnitProductPrintDto
 {
 }
