@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -10,16 +11,19 @@ namespace Shared.Tests;
 public class MigrationTests
 {
     [Fact]
-    public void Sqlite_set_updates_new_file_and_backfills_active_graders()
+    public void J26_sqlite_set_updates_new_file_and_backfills_active_graders()
     {
         var path = Path.Combine(Path.GetTempPath(), $"migrations-{Guid.NewGuid():N}.db");
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("pt-PT");
         try
         {
             using (var context = new SqliteAppDbContextFactory().CreateDbContext([$"Data Source={path}"]))
             {
                 context.GetService<IMigrator>().Migrate("20250624152228_AddCustomerShippingAddress");
+                var grader = Guid.NewGuid();
                 context.Database.ExecuteSql(
-                    $"INSERT INTO EggGraders (Id, IsActive) VALUES ({Guid.NewGuid()}, 1), ({Guid.NewGuid()}, 1), ({Guid.NewGuid()}, 0)");
+                    $"INSERT INTO EggGraders (Id, IsActive) VALUES ({grader}, 1), ({Guid.NewGuid()}, 1), ({Guid.NewGuid()}, 0)");
 
                 context.Database.Migrate();
 
@@ -31,20 +35,25 @@ public class MigrationTests
                     "SELECT Code FROM TerminalStates; SELECT Image FROM Metal; SELECT is_locked FROM PackSpec; SELECT is_locked FROM PackSpecRow; " +
                     "SELECT converter_id FROM converter_component; SELECT ShippingAddress FROM Customers; SELECT Code FROM Drivers;");
                 var virtualLocations = context.Database
-                    .SqlQueryRaw<int>("SELECT COUNT(*) AS Value FROM LocationDefs WHERE Name = 'Virtual-GRADER' AND upper(Id) IN (SELECT upper(Id) FROM EggGraders WHERE IsActive)")
+                    .SqlQueryRaw<int>("SELECT COUNT(*) AS Value FROM LocationDefs WHERE Name = 'Virtual-GRADER' AND Id IN (SELECT Id FROM EggGraders WHERE IsActive)")
                     .Single();
                 Assert.Equal(2, virtualLocations);
+                var createdAt = context.Database
+                    .SqlQuery<DateTimeOffset>($"SELECT CreatedAt AS Value FROM LocationDefs WHERE Id = {grader}")
+                    .Single();
+                Assert.InRange(createdAt, DateTimeOffset.UtcNow.AddMinutes(-5), DateTimeOffset.UtcNow);
             }
         }
         finally
         {
+            CultureInfo.CurrentCulture = culture;
             SqliteConnection.ClearAllPools();
             File.Delete(path);
         }
     }
 
     [Fact]
-    public void SqlServer_script_creates_handling_unit_product_before_operation_type_code_rename()
+    public void J27_sqlserver_script_creates_handling_unit_product_before_operation_type_code_rename()
     {
         using var context = new SqlServerAppDbContextFactory().CreateDbContext([]);
 

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Globalization;
 using Dapper;
 using SqlKata;
 using SqlKata.Compilers;
@@ -28,10 +29,31 @@ public static class DapperQueryFactory
         public IEnumerable<T> Get<T>() => _connection!.Query<T>(sql.Sql, sql.NamedBindings);
 
         /// <summary>
-        /// The query's SQL with its values written in, the form migrationBuilder.Sql takes.
+        /// The query's SQL with its values written in, the form migrationBuilder.Sql takes. Values are
+        /// written as EF Core's SQLite provider stores them, whatever the culture.
         /// </summary>
-        public override string ToString() => sql.ToString();
+        public override string ToString() => Helper.ReplaceAll(sql.RawSql, "?", i => Literal(sql.Bindings[i]));
     }
+
+    /// <summary>
+    /// Guids upper-case, dates in ISO form, booleans and enums as integers, numbers in the invariant
+    /// culture.
+    /// </summary>
+    private static string Literal(object? value) => value switch
+    {
+        null => "NULL",
+        string text => Quote(text),
+        Guid guid => Quote(guid.ToString().ToUpperInvariant()),
+        DateTime date => Quote(date.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture)),
+        DateTimeOffset date => Quote(date.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFFzzz", CultureInfo.InvariantCulture)),
+        bool flag => flag ? "1" : "0",
+        Enum member => Convert.ToInt64(member, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture),
+        sbyte or byte or short or ushort or int or uint or long or ulong or float or double or decimal
+            => ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture),
+        _ => Quote(Convert.ToString(value, CultureInfo.InvariantCulture) ?? string.Empty),
+    };
+
+    private static string Quote(string text) => "'" + text.Replace("'", "''") + "'";
 
     private sealed class GuidTextHandler : SqlMapper.TypeHandler<Guid>
     {
