@@ -2,7 +2,6 @@ using System.Collections.Concurrent;
 using Shared.Client.Interfaces;
 using Shared.Data.Entities;
 using Shared.Interfaces;
-using static Shared.Client.Services.ListCacheKeys;
 
 namespace Shared.Client.Services;
 
@@ -31,7 +30,7 @@ public partial class ApiDocumentStatusService : IDocumentStatusService
 
     public async Task<List<DocumentStatus>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
     {
-        var key = BuildCacheKey(includes, includeDeleted);
+        var key = ListCacheKeys.BuildCacheKey(includes, includeDeleted);
 
         // Fast path — return from cache without acquiring a lock
         if (_cache.TryGetValue(key, out var cached) && cached != null)

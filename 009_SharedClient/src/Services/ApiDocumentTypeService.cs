@@ -2,7 +2,6 @@ using System.Collections.Concurrent;
 using Shared.Client.Interfaces;
 using Shared.Data.Entities;
 using Shared.Interfaces;
-using static Shared.Client.Services.ListCacheKeys;
 
 namespace Shared.Client.Services;
 
@@ -23,7 +22,7 @@ public partial class ApiDocumentTypeService : IDocumentTypeService
 
     public async Task<List<DocumentType>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
     {
-        var key = BuildCacheKey(includes, includeDeleted);
+        var key = ListCacheKeys.BuildCacheKey(includes, includeDeleted);
 
         // Fast path — no lock needed on cache hit
         if (_cache.TryGetValue(key, out var cached) && cached != null)

@@ -3,7 +3,6 @@ using Shared.Client.Interfaces;
 using Shared.Data.Entities;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
-using static Shared.Client.Services.ListCacheKeys;
 
 namespace Shared.Client.Services;
 
@@ -24,7 +23,7 @@ public partial class ApiLotTypeService(IApiClient _apiClient, IEntityEventStore 
 
     public async Task<List<LotType>?> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
     {
-        var key = BuildCacheKey(includes, includeDeleted);
+        var key = ListCacheKeys.BuildCacheKey(includes, includeDeleted);
         // Fast path without locking.
         if (_cache.TryGetValue(key, out var cached) && cached is not null)
             return cached;
