@@ -6,7 +6,7 @@ namespace Shared.Tests;
 public class AppHelperTests
 {
     [Fact]
-    public void Construction_creates_every_app_folder_with_permanent_ones_above_an_installed_app()
+    public void J21_construction_creates_every_app_folder_with_permanent_ones_above_an_installed_app()
     {
         // Installed, the permanent data folder is one level above the executable folder.
         string permanentData = Path.GetFullPath(Path.Join(AppContext.BaseDirectory, "..", "data"));

@@ -29,7 +29,7 @@ public class DocumentQRTests
     }
 
     [Fact]
-    public void Packed_documents_read_back_with_their_lines_and_shared_values_stored_once()
+    public void J24_packed_documents_read_back_with_their_lines_and_shared_values_stored_once()
     {
         var second = MakeDocument(2, 3);
         var documents = new[] { MakeDocument(1, 2, relatedDocumentId: second.Id), second };
@@ -48,7 +48,7 @@ public class DocumentQRTests
     }
 
     [Fact]
-    public void Qr_parts_join_back_to_the_serialised_collection()
+    public void J24_qr_parts_join_back_to_the_serialised_collection()
     {
         var documents = new[] { MakeDocument(1, 60) };
         var collection = new DocumentCollectionMPModel();

@@ -7,7 +7,7 @@ namespace Shared.Tests;
 public class EventsTests
 {
     [Fact]
-    public async Task Created_carrier_reaches_carrier_batch_handler_only()
+    public async Task J25_created_carrier_reaches_carrier_batch_handler_only()
     {
         var store = new EntityEventStore();
         EntitiesChangedEvent<Carrier>? received = null;
@@ -23,7 +23,7 @@ public class EventsTests
     }
 
     [Fact]
-    public async Task Bulk_change_skips_handlers_of_single_entity_events()
+    public async Task J25_bulk_change_skips_handlers_of_single_entity_events()
     {
         var store = new EntityEventStore();
         var createdCalls = 0;

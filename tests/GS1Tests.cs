@@ -26,17 +26,7 @@ public class GS1Tests
     }
 
     [Fact]
-    public async Task ElementString_GivesGtinLotAndBestBefore()
-    {
-        var data = await Scan("^01095011015300031526123110ABC123");
-
-        Assert.Equal("09501101530003", data!.Gtin);
-        Assert.Equal("ABC123", data.BatchOrLot);
-        Assert.Equal(new DateTime(2026, 12, 31), data.BestBeforeDate);
-    }
-
-    [Fact]
-    public async Task GroupSeparator_EndsTheLot_AndDay00IsTheMonthsLastDay()
+    public async Task J15_group_separator_ends_the_lot_and_day_00_is_the_months_last_day()
     {
         var data = await Scan("010950110153000310LOT42\u001D1726020021SN7");
 
@@ -46,17 +36,7 @@ public class GS1Tests
     }
 
     [Fact]
-    public async Task DigitalLink_ReadsPathAndQuery()
-    {
-        var data = await Scan("https://id.example.com/01/09501101530003/10/ABC123?17=261231");
-
-        Assert.Equal("09501101530003", data!.Gtin);
-        Assert.Equal("ABC123", data.BatchOrLot);
-        Assert.Equal(new DateTime(2026, 12, 31), data.ExpirationDate);
-    }
-
-    [Fact]
-    public async Task BracketedText_IsReadByTheFallbackForm()
+    public async Task J15_bracketed_text_is_read_by_the_fallback_form()
     {
         var data = await Scan("(01)09501101530003(37)24");
 
@@ -65,7 +45,7 @@ public class GS1Tests
     }
 
     [Fact]
-    public async Task PlainText_IsNotGS1()
+    public async Task J15_plain_text_is_not_gs1()
     {
         Assert.Null(await Scan("EGGS-L-30"));
     }

@@ -7,7 +7,7 @@ namespace Shared.Tests;
 public class MessageDialogTests
 {
     [Fact]
-    public void EachButton_RaisesItsResultOnce()
+    public void J14_each_button_raises_its_result_once()
     {
         var dialog = new MessageDialogViewModel();
         var results = new List<MessageDialogResult>();

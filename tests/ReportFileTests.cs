@@ -18,7 +18,7 @@ public class ReportFileTests
     }
 
     [Fact]
-    public async Task Created_template_is_listed_by_type_duplicated_and_renamed()
+    public async Task J17_created_template_is_listed_by_type_duplicated_and_renamed()
     {
         var created = await _service.CreateAsync(new ReportFile { ReportTypeId = "customer", Name = "invoice" });
         var copy = await _service.DuplicateAsync(created.Id, "copy");
@@ -31,7 +31,7 @@ public class ReportFileTests
     }
 
     [Fact]
-    public async Task Sync_writes_newer_content_adds_missing_and_deletes_unlisted_templates()
+    public async Task J17_sync_writes_newer_content_adds_missing_and_deletes_unlisted_templates()
     {
         var invoice = await _service.CreateAsync(new ReportFile { ReportTypeId = "customer", Name = "invoice" });
         await _service.CreateAsync(new ReportFile { ReportTypeId = "customer", Name = "old" });
@@ -48,7 +48,7 @@ public class ReportFileTests
     }
 
     [Fact]
-    public async Task Paths_outside_the_report_folder_are_refused()
+    public async Task J17_paths_outside_the_report_folder_are_refused()
     {
         await Assert.ThrowsAsync<ArgumentException>(() => _service.FindByIdAsync("customer/../../secret.frx"));
         await Assert.ThrowsAsync<ArgumentException>(() => _service.GetByTypeIdAsync(".."));
