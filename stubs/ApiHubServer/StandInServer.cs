@@ -52,10 +52,10 @@ public static class StandInServer
             await SentAsync(hub, terminalId, "Terminal_PrintDocumentAsync",
                 documentId.ToString(), reportId, printer ?? "", copies ?? 1, printQR ?? false));
 
-        app.MapPost("/test/print/pallets", async (string terminalId, Guid documentId, string reportId, string? printer, int? copies, string? identifiers, bool? flag) =>
+        app.MapPost("/test/print/pallets", async (string terminalId, Guid documentId, string reportId, string? printer, int? copies, string? identifiers, bool? printQR) =>
             await SentAsync(hub, terminalId, "Terminal_PrintPalletLabelsAsync",
                 documentId.ToString(), reportId, printer ?? "", copies ?? 1,
-                identifiers is null ? null : new JsonArray([.. identifiers.Split(',').Select(x => (JsonNode?)x)]), flag ?? false));
+                identifiers is null ? null : new JsonArray([.. identifiers.Split(',').Select(x => (JsonNode?)x)]), printQR ?? false));
 
         // The newest seeded release of the app as a package file; an app without a release gets an
         // empty answer without a file name.
