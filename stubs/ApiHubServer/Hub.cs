@@ -358,8 +358,10 @@ internal sealed class Hub(RecordStore store)
         throw NoRule($"Inventory_{operation}");
     }
 
-    static decimal Sum(IEnumerable<JsonObject> items, string field = "quantity") =>
-        items.Sum(i => decimal.Parse(Text(Get(i, field)) ?? "0", CultureInfo.InvariantCulture));
+    static decimal Number(JsonObject record, string field = "quantity") =>
+        decimal.Parse(Text(Get(record, field)) ?? "0", CultureInfo.InvariantCulture);
+
+    static decimal Sum(IEnumerable<JsonObject> items) => items.Sum(i => Number(i));
 
     /// <summary>The id of a record's embedded reference.</summary>
     static string? RefId(JsonObject record, string reference) => Get(record, reference) is JsonObject o ? Text(Get(o, "id")) : null;
@@ -394,14 +396,14 @@ internal sealed class Hub(RecordStore store)
         {
             ["product"] = Get(m, "product")?.DeepClone(),
             ["uom"] = Get(m, "uom")?.DeepClone(),
-            ["requiredQuantity"] = Sum([m]) * args[1]!.GetValue<decimal>(),
+            ["requiredQuantity"] = Number(m) * args[1]!.GetValue<decimal>(),
             ["availableQuantity"] = Sum(store.Records("StockLevel").Where(l => Same(Get(m, "productId"), RefId(l, "product")) && Same(args[2], RefId(l, "location")))),
         })]);
 
     /// <summary>The production runs with no end yet (of one egg grader: the first of them).</summary>
     JsonNode? Unfinished(string? eggGraderId)
     {
-        var runs = store.Records("ProductionRun").Where(r => Text(Get(r, "endDateTime")) is null or "" || Text(Get(r, "endDateTime"))!.StartsWith("0001-")).ToList();
+        var runs = store.Records("ProductionRun").Where(r => Text(Get(r, "endDateTime")) is not { Length: > 0 } end || end.StartsWith("0001-")).ToList();
         return eggGraderId is null ? new JsonArray([.. runs]) : runs.FirstOrDefault(r => Same(Get(r, "eggGraderId"), eggGraderId));
     }
 
@@ -425,7 +427,7 @@ internal sealed class Hub(RecordStore store)
             : Resolve(i, "gtin").Any(f => Same(f.Value, args[1])));
         if (item is null)
             return null;
-        Set(item, field, field.EndsWith("Confirmed") ? (JsonNode)true : Sum([item], field) + 1);
+        Set(item, field, field.EndsWith("Confirmed") ? (JsonNode)true : Number(item, field) + 1);
         return await StoreAsync(caller, "ProductionRun", run!);
     }
 
@@ -465,13 +467,11 @@ internal sealed class Hub(RecordStore store)
         var now = DateTime.UtcNow;
         List<JsonObject> Active() => [.. store.Records("DocumentLease")
             .Where(l => DateTimeOffset.TryParse(Text(Get(l, "expiresAt")), CultureInfo.InvariantCulture, out var expiry) && expiry.UtcDateTime > now)];
-        async Task<JsonObject> StoreAsync(JsonObject lease, JsonNode? ttl, bool delete = false)
+        Task<JsonObject> StoreLeaseAsync(JsonObject lease, JsonNode? ttl, bool delete = false)
         {
             if (!delete)
                 Set(lease, "expiresAt", (now + TimeSpan.Parse(Text(ttl)!)).ToString("o"));
-            var written = store.Write("DocumentLease", lease, delete)!.Value;
-            await AnnounceAsync(caller, "DocumentLease", written);
-            return written.Record;
+            return StoreAsync(caller, "DocumentLease", lease, delete);
         }
 
         switch (operation)
@@ -486,10 +486,10 @@ internal sealed class Hub(RecordStore store)
                 {
                     if (operation == "Acquire")
                         throw new InvalidOperationException($"Document {Text(args[0])} is leased by terminal {Text(Get(held, "terminalId"))} until {Text(Get(held, "expiresAt"))}.");
-                    await StoreAsync(held, null, delete: true);
+                    await StoreLeaseAsync(held, null, delete: true);
                     held = null;
                 }
-                return await StoreAsync(held ?? new JsonObject
+                return await StoreLeaseAsync(held ?? new JsonObject
                 {
                     ["id"] = null,
                     ["documentId"] = args[0]?.DeepClone(),
@@ -499,11 +499,11 @@ internal sealed class Hub(RecordStore store)
             case "Renew":
                 var lease = Active().FirstOrDefault(l => Same(Get(l, "id"), Get(args[0]!.AsObject(), "id")))
                     ?? throw new InvalidOperationException($"Lease {Text(Get(args[0]!.AsObject(), "id"))} is no longer active.");
-                return await StoreAsync(lease, args[1]);
+                return await StoreLeaseAsync(lease, args[1]);
             case "Release":
                 var released = Active().FirstOrDefault(l => Same(Get(l, "id"), Get(args[0]!.AsObject(), "id")));
                 if (released is not null)
-                    await StoreAsync(released, null, delete: true);
+                    await StoreLeaseAsync(released, null, delete: true);
                 return released is not null;
         }
         throw NoRule($"DocumentLease_{operation}");
