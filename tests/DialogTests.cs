@@ -19,6 +19,7 @@ public class DialogTests
 {
     private static readonly Guid SeriesId = Guid.Parse("00000022-0000-4000-8000-000000000001");
     private static readonly Guid CustomerId = Guid.Parse("00000023-0000-4000-8000-000000000001");
+    private static readonly Guid OtherCustomerId = Guid.Parse("00000023-0000-4000-8000-000000000002");
     private static readonly Guid ShippingId = Guid.Parse("00000025-0000-4000-8000-000000000001");
     private static readonly Guid OrderId = Guid.Parse("00000025-0000-4000-8000-000000000002");
     private static readonly Guid OtherShippingId = Guid.Parse("00000025-0000-4000-8000-000000000005");
@@ -49,6 +50,14 @@ public class DialogTests
         var configuration = new ConfigurationViewModel(client, Get<IAppHelperService>()) { Host = _server.Host, Port = unusedPort };
         (bool Ok, IClientSettings Settings)? closed = null;
         configuration.RequestClose = (ok, settings) => closed = (ok, settings);
+        // Confirm, invoked anyway, neither closes nor throws until a valid test and a chosen terminal.
+        async Task AssertConfirmRefused()
+        {
+            Assert.False(configuration.ConfirmCommand.CanExecute(null));
+            await configuration.ConfirmCommand.ExecuteAsync(null);
+            Assert.Null(closed);
+        }
+        await AssertConfirmRefused();
 
         await configuration.TestConnectionCommand.ExecuteAsync(null);
         Assert.Equal(("Ligação inválida", false), (configuration.ConnectionStatusText, configuration.IsConnectionValid));
@@ -60,6 +69,7 @@ public class DialogTests
         Assert.Equal("T-FIX-1", terminal.Code);
         Assert.Equal(("Ligação válida", "#0000FF", true), (configuration.ConnectionStatusText, configuration.ConnectionStatusColor, configuration.IsConnectionValid));
         Assert.False(client.IsConnected);
+        await AssertConfirmRefused();
 
         configuration.SelectedTerminalId = terminal.Id;
         await configuration.ConfirmCommand.ExecuteAsync(null);
@@ -126,24 +136,28 @@ public class DialogTests
         var closes = new List<(bool Ok, Document? Document)>();
         shippings.RequestClose += (ok, document) => closes.Add((ok, document));
 
-        await shippings.InitializeAsync();
-        Assert.Contains(new KeyValuePair<Guid?, string>(SeriesId, "Série 2025"), shippings.SeriesOptions);
-        Assert.Contains(shippings.Customers, c => c.Id == CustomerId);
-        Assert.DoesNotContain(shippings.Documents, d => d.Id == OrderId);
-        var shipping = shippings.Documents.Single(d => d.Id == ShippingId);
-        Assert.Contains(shippings.Documents, d => d.Id == OtherShippingId);
-
-        // Each choice refreshes the list on its own; the next one waits for it.
-        async Task<Guid?[]> ListedAfter(Action choose, Func<Document, bool> last)
+        // Each choice refreshes the list in the background: it is read once it holds what is
+        // expected (or after 5 s), and again a moment later, when any other refresh is done.
+        async Task<Guid?[]> Listed(params Guid?[] expected)
         {
-            choose();
-            for (var i = 0; i < 100 && !(shippings.Documents.Count > 0 && last(shippings.Documents[^1])); i++)
+            for (var i = 0; i < 50 && !shippings.Documents.Select(d => d.Id).SequenceEqual(expected); i++)
                 await Task.Delay(100);
+            await Task.Delay(300);
             return [.. shippings.Documents.Select(d => d.Id)];
         }
-        Assert.Equal([ShippingId], await ListedAfter(() => shippings.SelectedCustomer = shippings.Customers.Single(c => c.Id == CustomerId), d => d.Id == ShippingId));
-        await ListedAfter(() => shippings.SelectedCustomer = null, d => d.Id == OtherShippingId);
-        Assert.Equal([OtherShippingId], await ListedAfter(() => shippings.SelectedSeriesId = OtherSeriesId, d => d.Id == OtherShippingId));
+
+        await shippings.InitializeAsync(CustomerId, SeriesId);
+        Assert.Contains(new KeyValuePair<Guid?, string>(SeriesId, "Série 2025"), shippings.SeriesOptions);
+        Assert.Equal(CustomerId, shippings.SelectedCustomer?.Id);
+        Assert.Equal([ShippingId], await Listed(ShippingId));
+        var shipping = shippings.Documents.Single();
+
+        // Two choices back to back, then one that leaves the customer without documents in the series.
+        shippings.SelectedCustomer = shippings.Customers.Single(c => c.Id == OtherCustomerId);
+        shippings.SelectedSeriesId = OtherSeriesId;
+        Assert.Equal([OtherShippingId], await Listed(OtherShippingId));
+        shippings.SelectedCustomer = shippings.Customers.Single(c => c.Id == CustomerId);
+        Assert.Empty(await Listed());
 
         Assert.False(shippings.ConfirmCommand.CanExecute(null));
         shippings.SelectedDocument = shipping;

@@ -82,7 +82,7 @@ public partial class ConfigurationViewModel : ObservableObject
         }
     }
 
-    [RelayCommand]
+    [RelayCommand(CanExecute = nameof(Validate))]
     private async Task Confirm()
     {
         if (!Validate())
@@ -104,10 +104,10 @@ public partial class ConfigurationViewModel : ObservableObject
         await Task.CompletedTask;
     }
 
+    // Confirm needs a connection that tested valid and a chosen terminal.
     public bool Validate()
     {
-        
-        return true;
+        return IsConnectionValid && SelectedTerminalId is not null;
     }
 
     public ConfigurationViewModel(IApiClient apiClient, IAppHelperService appHelperService)

@@ -46,10 +46,13 @@ public partial class SearchOpenShippingsDialogViewModel(
 
     /// <summary>
     /// Loads the document types before anything else, because RefreshDocuments filters on
-    /// _exDocumentType and would fail if it ran first.
+    /// _exDocumentType and would fail if it ran first. The caller may give the customer and series
+    /// to start with.
     /// </summary>
-    public async Task InitializeAsync()
+    public async Task InitializeAsync(Guid? initialCustomerId = null, Guid? initialSeriesId = null)
     {
+        _initialCustomerId = initialCustomerId;
+        _initialSeriesId = initialSeriesId;
         _documentTypes = await _documentTypeService.GetAllAsync();
         // Throws if no document type is named after DocumentTypes.ExitSimple, so the dialog cannot
         // open without that type.
@@ -86,11 +89,16 @@ public partial class SearchOpenShippingsDialogViewModel(
 
     private async Task RefreshDocuments()
     {
-        Documents.Clear();
         // Only documents of the ExitSimple type are fetched, and a null Id on that type throws
-        // here. The customer and series narrow the list only when chosen.
+        // here. The customer and series narrow the list only when chosen. The list is cleared only
+        // once the documents are in, so each refresh replaces the rows of the one before; answers
+        // can arrive out of order, so one for a choice since changed is dropped.
         var filter = new DocumentFilter { DocumentTypeId = _exDocumentType.Id!.Value, CustomerId = SelectedCustomer?.Id, SeriesId = SelectedSeriesId };
-        foreach (var document in await _documentService.GetAllAsync(null, filter))
+        var documents = await _documentService.GetAllAsync(null, filter);
+        if (filter.CustomerId != SelectedCustomer?.Id || filter.SeriesId != SelectedSeriesId)
+            return;
+        Documents.Clear();
+        foreach (var document in documents)
             Documents.Add(document);
     }
     
