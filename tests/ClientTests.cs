@@ -130,16 +130,35 @@ public class ClientTests
     }
 
     [Fact]
-    public async Task J4_added_location_comes_back_by_id_and_raises_created_event()
+    public async Task J4_added_records_come_back_by_id_and_their_created_events_carry_the_new_id()
     {
         var created = Next<EntityCreatedEvent<Location>>(_server.Services);
+        var driverCreated = Next<EntityCreatedEvent<Driver>>(_server.Services);
+        var tradeLotCreated = Next<EntityCreatedEvent<TradeLot>>(_server.Services);
         var locations = Get<ILocationService>();
 
         var added = await locations.AddAsync(new Location { Name = "Armazém J4", Code = "J4", Active = true });
         var found = await locations.FindByIdAsync(added.Id!.Value);
+        var driver = await Get<IDriverService>().AddAsync(new Driver());
+        var tradeLot = await Get<ITradeLotService>().SaveAsync(new TradeLot { Code = "TL-J4" });
 
         Assert.Equal(("Armazém J4", "J4"), (found.Name, found.Code));
-        Assert.Equal("Armazém J4", (await created).Entity.Name);
+        Assert.Equal(("Armazém J4", added.Id), ((await created).Entity.Name, (await created).Entity.Id));
+        Assert.NotNull(driver.Id);
+        Assert.Equal(driver.Id, (await driverCreated).Entity.Id);
+        Assert.Equal(tradeLot!.Id, (await tradeLotCreated).Entity.Id);
+    }
+
+    [Fact]
+    public async Task J4_egg_grader_product_delete_removes_it_and_raises_its_deleted_event()
+    {
+        var deleted = Next<EntityDeletedEvent<EggGraderProduct>>(_server.Services);
+        var products = Get<IEggGraderProductService>();
+        var saved = await products.SaveAsync(new EggGraderProduct());
+
+        Assert.True(await products.DeleteAsync(saved));
+        Assert.Equal(saved.Id, (await deleted).Entity.Id);
+        Assert.DoesNotContain(await products.GetAllAsync(), p => p.Id == saved.Id);
     }
 
     [Fact]

@@ -181,6 +181,12 @@ public class DialogTests
         await products.GoNextCommand.ExecuteAsync(null);
         await products.GoFirstCommand.ExecuteAsync(null);
         Assert.Equal(1, products.CurrentPage);
+        products.PageSize = 2;
+        await products.SearchCommand.ExecuteAsync(null);
+        Assert.Equal((2, 2), (products.TotalPages, products.Items.Count));
+        await products.GoLastCommand.ExecuteAsync(null);
+        Assert.Equal((2, 1), (products.CurrentPage, products.Items.Count));
+        await products.GoFirstCommand.ExecuteAsync(null);
 
         await products.ConfirmCommand.ExecuteAsync(null);
         Assert.Null(closed);

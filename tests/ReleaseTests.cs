@@ -46,10 +46,10 @@ public class ReleaseTests : IDisposable
         return app;
     }
 
-    /// <summary>Chunks of 4 bytes: the first carries the size and name, the last the checksum.</summary>
-    private static async IAsyncEnumerable<FileChunkResponse> Chunks(byte[] data, string checksum)
+    /// <summary>Chunks of 4 bytes (one for no data): the first carries the size and name, the last the checksum.</summary>
+    private static async IAsyncEnumerable<FileChunkResponse> Chunks(byte[] data, string checksum, string fileName = "report.frx")
     {
-        for (var start = 0; start < data.Length; start += 4)
+        for (var start = 0; start == 0 || start < data.Length; start += 4)
         {
             await Task.Yield();
             var end = Math.Min(start + 4, data.Length);
@@ -58,7 +58,7 @@ public class ReleaseTests : IDisposable
                 EncodedChunk = Convert.ToBase64String(data[start..end]),
                 IsFirst = start == 0,
                 IsLast = end == data.Length,
-                FileName = start == 0 ? "report.frx" : "",
+                FileName = start == 0 ? fileName : "",
                 TotalBytes = start == 0 ? data.Length : 0,
                 ProcessedBytes = end,
                 Checksum = end == data.Length ? checksum : "",
@@ -79,6 +79,18 @@ public class ReleaseTests : IDisposable
         Assert.Equal(Path.Join(destination, "report.frx"), path);
         Assert.Equal(data, File.ReadAllBytes(path));
         Assert.Equal(100, progress[^1]);
+    }
+
+    [Fact]
+    public async Task J19_empty_file_named_with_a_folder_lands_in_the_destination_under_its_name()
+    {
+        var destination = Directory.CreateDirectory(Path.Join(_root, "Reports")).FullName;
+
+        var path = await new ApiBaseService(App(ApplicationType.Desktop), _server.Client).DownloadFileFromStreamAsync(
+            Chunks([], Convert.ToHexString(SHA256.HashData([])), "invoices/empty.frx"), null, CancellationToken.None, destination);
+
+        Assert.Equal(Path.Join(destination, "empty.frx"), path);
+        Assert.Empty(File.ReadAllBytes(path));
     }
 
     [Fact]

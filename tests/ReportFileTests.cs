@@ -40,6 +40,8 @@ public class ReportFileTests
         await _service.SyncAllAsync([
             new ReportFile { Id = invoice.Id, Name = "invoice", ReportTypeId = "customer", Content = [1, 2], LastModified = newer },
             new ReportFile { Id = "product/label.frx", Name = "label", ReportTypeId = "product", Content = [3], LastModified = newer }]);
+        // Creating a template under a name already taken keeps the stored content.
+        await _service.CreateAsync(new ReportFile { ReportTypeId = "customer", Name = "invoice" });
 
         var all = await _service.GetAllAsync(includeContent: true);
         Assert.Equal(new[] { "customer/invoice.frx", "product/label.frx" }, all.Select(r => r.Id).Order());

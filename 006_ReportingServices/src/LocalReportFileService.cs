@@ -63,7 +63,8 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
                 Directory.CreateDirectory(directory);
             }
 
-            using FileStream fs = File.Create(filePath);
+            // CreateNew leaves an existing file as it is; the exception it throws is caught below.
+            using FileStream fs = new FileStream(filePath, FileMode.CreateNew);
         }
         catch (Exception ex)
         {
@@ -77,7 +78,7 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
         string path = EnsureInReportDirectory(Path.Combine(Path.Combine(_reportDirectory, reportFile.ReportTypeId), reportFile.Name + "." + _reportExtension));
         string reportPath = NormalizeId(Path.GetRelativePath(_reportDirectory, path));
         // Failures while creating the file are swallowed, so the lookup below is what reports a
-        // failed create by throwing.
+        // failed create by throwing; a file already under that name is kept and returned.
         CreateEmptyFile(path);
 
         ReportFile? entity = await FindByIdAsync(reportPath, includeContent: false) ?? throw new Exception("Relatorio nao criado");
@@ -332,11 +333,10 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
         // LastModified; otherwise GetNewerThanAsync would report every synced file as changed.
         File.SetLastWriteTime(path, reportFile.LastModified);
         // Creation time is only moved back, never forward, so a file written now keeps a creation
-        // time no later than the supplied LastModified. The read is in UTC while LastModified is
-        // compared as given, so its Kind decides the outcome.
-        if (File.GetCreationTimeUtc(path) > reportFile.LastModified)
+        // time no later than the supplied LastModified, compared in UTC as the write time is set.
+        if (File.GetCreationTimeUtc(path) > reportFile.LastModified.ToUniversalTime())
         {
-            File.SetCreationTimeUtc(path, reportFile.LastModified);
+            File.SetCreationTimeUtc(path, reportFile.LastModified.ToUniversalTime());
         }
         ReportFile report = await FindByIdAsync(reportFile.Id) ?? throw new Exception("Relatorio nao Sincronizado");
         return report!;
@@ -364,9 +364,9 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
         }
         await File.WriteAllBytesAsync(path, reportFile.Content);
         File.SetLastWriteTime(path, reportFile.LastModified);
-        if (File.GetCreationTimeUtc(path) > reportFile.LastModified)
+        if (File.GetCreationTimeUtc(path) > reportFile.LastModified.ToUniversalTime())
         {
-            File.SetCreationTimeUtc(path, reportFile.LastModified);
+            File.SetCreationTimeUtc(path, reportFile.LastModified.ToUniversalTime());
         }
         ReportFile? report = await FindByIdAsync(reportFile.Id);
         return report!;

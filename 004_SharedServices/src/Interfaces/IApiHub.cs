@@ -113,6 +113,7 @@ namespace Shared.Interfaces
         Task<EggGrader> EggGrader_AddAsync(EggGrader eggGrader);
         Task<EggGrader> EggGrader_UpdateAsync(EggGrader eggGrader);
         Task<bool> EggGrader_DeleteAsync(EggGrader eggGrader);
+        Task<bool> EggGraderProduct_DeleteAsync(EggGraderProduct eggGraderProduct);
         Task<List<EggGraderProduct>> EggGraderProduct_GetAllAsync(string[]? includes, bool includeDeleted);
         Task<List<EggGraderProduct>> EggGraderProduct_GetByEggGraderIdAsync(Guid eggGraderId, string[]? includes);
         Task<EggGraderProduct> EggGraderProduct_SaveAsync(EggGraderProduct eggGraderProduct);

@@ -7,7 +7,7 @@ namespace Shared.Interfaces
         Task<List<EggGraderProduct>> GetAllAsync(string[]? includes = null, bool includeDeleted = false);
         Task<List<EggGraderProduct>> GetByEggGraderIdAsync(Guid eggGraderId, string[]? includes = null);
         Task<EggGraderProduct> SaveAsync(EggGraderProduct eggGraderProduct);
-        Task<bool> DeleteAsync(Product product);
+        Task<bool> DeleteAsync(EggGraderProduct eggGraderProduct);
         Task<(int Inserted, int Updated)> SaveManyAsync(List<Product> products);
     }
 }

@@ -441,6 +441,9 @@ namespace Shared.Client.Proxies
             public Task<bool> EggGrader_DeleteAsync(EggGrader eggGrader) =>
                 connection.InvokeCoreAsync<bool>(nameof(EggGrader_DeleteAsync), new object?[] { eggGrader }, cancellationToken: default);
 
+            public Task<bool> EggGraderProduct_DeleteAsync(EggGraderProduct eggGraderProduct) =>
+                connection.InvokeCoreAsync<bool>(nameof(EggGraderProduct_DeleteAsync), new object?[] { eggGraderProduct }, cancellationToken: default);
+
             public Task<List<EggGraderProduct>> EggGraderProduct_GetAllAsync(string[]? includes, bool includeDeleted) =>
                 connection.InvokeCoreAsync<List<EggGraderProduct>>(nameof(EggGraderProduct_GetAllAsync), new object?[] { includes, includeDeleted }, cancellationToken: default);
 

@@ -57,7 +57,7 @@ namespace Shared.Client.Services
                         checksum = chunk.Checksum;
                     }
 
-                    var progressInPercent = (int)((chunk.ProcessedBytes * 100) / totalBytes);
+                    var progressInPercent = (int)((chunk.ProcessedBytes * 100) / Math.Max(totalBytes, 1));
                     progress?.Report(progressInPercent);
                 }
             }
@@ -73,9 +73,13 @@ namespace Shared.Client.Services
             }
 
             if (checksum != fileChecksum)
+            {
+                File.Delete(tempFilePath);
                 throw new Exception("Checksum mismatch");
+            }
 
-            var destinationFilePath = Path.Join(destinationPath, originalFilename);
+            // Only the name part of the server's file name is used, so the file stays in destinationPath.
+            var destinationFilePath = Path.Join(destinationPath, Path.GetFileName(originalFilename));
 
             File.Delete(destinationFilePath);
             File.Move(tempFilePath, destinationFilePath);

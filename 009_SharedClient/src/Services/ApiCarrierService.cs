@@ -14,19 +14,18 @@ public partial class ApiCarrierService(IApiClient apiClient, IEntityEventStore e
     public async Task<Carrier> AddAsync(Carrier carrier)
     {
         var result = await apiClient.Hub.Carrier_AddAsync(carrier);
-        // The event carries the instance that was passed in, not the server's result, so listeners
-        // see the carrier as sent. The event is raised only after the hub call returns; if the
-        // call throws, nothing is announced.
-        entityEventStore.Raise(new EntityCreatedEvent<Carrier>(carrier));
+        // The event carries the server's result, so listeners see the carrier with its new Id. The
+        // event is raised only after the hub call returns; if the call throws, nothing is announced.
+        await entityEventStore.Raise(new EntityCreatedEvent<Carrier>(result));
         return result;
     }
 
     public async Task<bool> DeleteAsync(Carrier carrier)
     {
         var result = await apiClient.Hub.Carrier_DeleteAsync(carrier);
-        // The deletion is announced even when the hub returns false, so listeners may hear of a
-        // delete that did not happen.
-        entityEventStore.Raise(new EntityDeletedEvent<Carrier>(carrier));
+        // A false result means nothing was deleted, so no event is raised.
+        if (result)
+            await entityEventStore.Raise(new EntityDeletedEvent<Carrier>(carrier));
         return result;
     }
 
@@ -110,15 +109,15 @@ public partial class ApiCarrierService(IApiClient apiClient, IEntityEventStore e
         var result = await apiClient.Hub.Carrier_SaveManyAsync(customers);
         // One summary event replaces a per-entity event for each carrier. The deleted count is
         // always 0 because a bulk save only creates or updates.
-        entityEventStore.Raise(new EntitiesChangedEvent<Carrier>(result.created, result.updated, 0));
+        await entityEventStore.Raise(new EntitiesChangedEvent<Carrier>(result.created, result.updated, 0));
         return result;
     }
 
     public async Task<Carrier> UpdateAsync(Carrier carrier)
     {
         var result = await apiClient.Hub.Carrier_UpdateAsync(carrier);
-        // As with add, listeners receive the caller's instance rather than the returned one.
-        entityEventStore.Raise(new EntityUpdatedEvent<Carrier>(carrier));
+        // Listeners receive the caller's instance rather than the returned one.
+        await entityEventStore.Raise(new EntityUpdatedEvent<Carrier>(carrier));
         return result;
     }
 }

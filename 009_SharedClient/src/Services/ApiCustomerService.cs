@@ -31,18 +31,18 @@ public class ApiCustomerService : ICustomerService
     public async Task<Customer> AddAsync(Customer customer)
     {
         var result = await _apiClient.Hub.Customer_AddAsync(customer);
-        // The event carries the customer that was passed in, not the server's returned copy. It is
-        // raised only after the hub call completes, so a failed call announces nothing.
-        _entityEventStore.Raise(new EntityCreatedEvent<Customer>(customer));
+        // The event carries the server's returned copy, with its new Id. It is raised only after
+        // the hub call completes, so a failed call announces nothing.
+        await _entityEventStore.Raise(new EntityCreatedEvent<Customer>(result));
         return result;
     }
 
     public async Task<bool> DeleteAsync(Customer customer)
     {
         var result = await _apiClient.Hub.Customer_DeleteAsync(customer);
-        // Raised after the hub returns, whether the result is true or false, so listeners may hear
-        // of a delete that reported false.
-        _entityEventStore.Raise(new EntityDeletedEvent<Customer>(customer));
+        // A false result means nothing was deleted, so no event is raised.
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Customer>(customer));
         return result;
     }
 
@@ -103,15 +103,15 @@ public class ApiCustomerService : ICustomerService
         var result = await _apiClient.Hub.Customer_SaveManyAsync(customers);
         // The event carries the server's inserted and updated counts, with deletions fixed at zero
         // because a bulk save never deletes.
-        _entityEventStore.Raise(new EntitiesChangedEvent<Customer>(result.Item1, result.Item2, 0));
+        await _entityEventStore.Raise(new EntitiesChangedEvent<Customer>(result.Item1, result.Item2, 0));
         return result;
     }
 
     public async Task<Customer> UpdateAsync(Customer customer)
     {
         var result = await _apiClient.Hub.Customer_UpdateAsync(customer);
-        // As with add, the event holds the customer passed in, not the returned result.
-        _entityEventStore.Raise(new EntityUpdatedEvent<Customer>(customer));
+        // The event holds the customer passed in, not the returned result.
+        await _entityEventStore.Raise(new EntityUpdatedEvent<Customer>(customer));
         return result;
     }
 }

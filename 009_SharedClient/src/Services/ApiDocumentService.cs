@@ -145,11 +145,11 @@ public class ApiDocumentService : IDocumentService
         {
             // Events are raised only after the hub call returns, so a failed or faulted save
             // throws past this point and no listener hears of a change that did not happen.
-            _entityEventStore.Raise(new EntityCreatedEvent<Document>(result));
+            await _entityEventStore.Raise(new EntityCreatedEvent<Document>(result));
         }
         else
         {
-            _entityEventStore.Raise(new EntityUpdatedEvent<Document>(result));
+            await _entityEventStore.Raise(new EntityUpdatedEvent<Document>(result));
         }
         return result;
     }
@@ -161,7 +161,7 @@ public class ApiDocumentService : IDocumentService
         var result = await _apiClient.Hub.Document_SetDocumentStatusAsync(documentId, documentStatusCode);
         // A status change always counts as an update, never a create, since the document must
         // already exist to be addressed by its Id.
-        _entityEventStore.Raise(new EntityUpdatedEvent<Document>(result));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<Document>(result));
         return result;
     }
 

@@ -36,18 +36,18 @@ public class ApiDriverService(IApiClient apiClient, IEntityEventStore entityEven
     {
         // If the hub call throws, no event is raised, because the raise comes after the await.
         Driver result = await _apiClient.Hub.Driver_AddAsync(driver);
-        // The event carries the driver that was passed in, not the hub's result, so listeners
-        // never see values the server filled in, such as a new Id.
-        _entityEventStore.Raise(new EntityCreatedEvent<Driver>(driver));
+        // The event carries the hub's result, so listeners see values the server filled in, such
+        // as a new Id.
+        await _entityEventStore.Raise(new EntityCreatedEvent<Driver>(result));
         return result;
     }
 
     public async Task<bool> DeleteAsync(Driver driver, CancellationToken cancellationToken = default)
     {
         bool result = await _apiClient.Hub.Driver_DeleteAsync(driver);
-        // The event is raised even when the hub returns false, so listeners are told of a delete
-        // that may not have happened.
-        _entityEventStore.Raise(new EntityDeletedEvent<Driver>(driver));
+        // A false result means nothing was deleted, so no event is raised.
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Driver>(driver));
         return result;
     }
 
@@ -112,7 +112,7 @@ public class ApiDriverService(IApiClient apiClient, IEntityEventStore entityEven
     public async Task<Driver> UpdateAsync(Driver driver, CancellationToken cancellationToken = default)
     {
         Driver result = await _apiClient.Hub.Driver_UpdateAsync(driver);
-        _entityEventStore.Raise(new EntityUpdatedEvent<Driver>(driver));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<Driver>(driver));
         return result;
     }
 }

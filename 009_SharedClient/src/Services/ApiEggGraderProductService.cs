@@ -44,7 +44,7 @@ public class ApiEggGraderProductService : IEggGraderProductService
         // The event is raised only after the hub call returns; if the save throws, no created or
         // updated event is sent.
         if (isNew)
-            await _entityEventStore.Raise(new EntityCreatedEvent<EggGraderProduct>(eggGraderProduct));
+            await _entityEventStore.Raise(new EntityCreatedEvent<EggGraderProduct>(product));
         else
             await _entityEventStore.Raise(new EntityUpdatedEvent<EggGraderProduct>(eggGraderProduct));
 
@@ -52,16 +52,17 @@ public class ApiEggGraderProductService : IEggGraderProductService
     }
 
     /// <summary>
-    /// Deletes an product
+    /// Deletes an egg grader product
     /// </summary>
-    /// <param name="product">Product to delete</param>
+    /// <param name="eggGraderProduct">Egg grader product to delete</param>
     /// <returns>True if deleted, false otherwise</returns>
-    public async Task<bool> DeleteAsync(Product product)
+    public async Task<bool> DeleteAsync(EggGraderProduct eggGraderProduct)
     {
-        var result = await _apiClient.Hub.Product_DeleteAsync(product);
+        var result = await _apiClient.Hub.EggGraderProduct_DeleteAsync(eggGraderProduct);
 
-        // The deleted event is raised whatever result the server returns, including false.
-        await _entityEventStore.Raise(new EntityDeletedEvent<Product>(product));
+        // A false result means nothing was deleted, so no event is raised.
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<EggGraderProduct>(eggGraderProduct));
 
         return result;
     }

@@ -39,8 +39,8 @@ public class ApiEmployeeService(IApiClient apiClient,
     {
         var result = await _apiClient.Hub.Employee_AddAsync(employee);
         // Raised only after the hub call completes; if the call throws, no created event fires.
-        // The event carries the employee that was passed in, not the server's returned copy.
-        _entityEventStore.Raise(new EntityCreatedEvent<Employee>(employee));
+        // The event carries the server's returned copy, with its new Id.
+        await _entityEventStore.Raise(new EntityCreatedEvent<Employee>(result));
         return result;
     }
 
@@ -48,9 +48,9 @@ public class ApiEmployeeService(IApiClient apiClient,
     public async Task<Employee> UpdateAsync(Employee employee)
     {
         var result = await _apiClient.Hub.Employee_UpdateAsync(employee);
-        // As with add, the event is raised only after a successful call and holds the caller's
+        // As with add, the event is raised only after a successful call; it holds the caller's
         // instance rather than the returned result.
-        _entityEventStore.Raise(new EntityUpdatedEvent<Employee>(employee));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<Employee>(employee));
         return result;
     }
 
@@ -75,9 +75,9 @@ public class ApiEmployeeService(IApiClient apiClient,
     public async Task<bool> DeleteAsync(Employee employee)
     {
         var result = await _apiClient.Hub.Employee_DeleteAsync(employee);
-        // Raised whenever the call returns, even when the server reports false, so listeners may
-        // see a delete event for a record that was not removed.
-        _entityEventStore.Raise(new EntityDeletedEvent<Employee>(employee));
+        // A false result means nothing was deleted, so no event is raised.
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Employee>(employee));
         return result;
     }
 
@@ -87,7 +87,7 @@ public class ApiEmployeeService(IApiClient apiClient,
         // The hub returns the counts of added and updated rows; they are forwarded as-is to the
         // changed event, so listeners learn how many records changed but not which ones.
         var result = await _apiClient.Hub.Employee_SaveManyAsync(employees);
-        _entityEventStore.Raise(new EntitiesChangedEvent<Employee>(result.Added, result.Updated, 0));
+        await _entityEventStore.Raise(new EntitiesChangedEvent<Employee>(result.Added, result.Updated, 0));
         return result;
     }
 

@@ -31,9 +31,9 @@ namespace Shared.Client.Services
         {
             var result = await _apiClient.Hub.HandlingUnitType_AddAsync(handlingUnitType);
             // The event is raised only after the hub call completes, so a failed call throws
-            // before listeners hear of a change. It carries the instance passed in, not the
-            // returned result, so any server-assigned values such as the Id are not in the event.
-            _entityEventStore.Raise(new EntityCreatedEvent<HandlingUnitType>(handlingUnitType));
+            // before listeners hear of a change. It carries the returned result, so
+            // server-assigned values such as the Id are in the event.
+            await _entityEventStore.Raise(new EntityCreatedEvent<HandlingUnitType>(result));
             return result;
         }
 
@@ -41,7 +41,7 @@ namespace Shared.Client.Services
         public async Task<HandlingUnitType> UpdateAsync(HandlingUnitType handlingUnitType)
         {
             var result = await _apiClient.Hub.HandlingUnitType_UpdateAsync(handlingUnitType);
-            _entityEventStore.Raise(new EntityUpdatedEvent<HandlingUnitType>(handlingUnitType));
+            await _entityEventStore.Raise(new EntityUpdatedEvent<HandlingUnitType>(handlingUnitType));
             return result;
         }
         public async Task<HandlingUnitType> SaveAsync(HandlingUnitType handlingUnitType)
@@ -56,9 +56,9 @@ namespace Shared.Client.Services
         public async Task<bool> DeleteAsync(HandlingUnitType handlingUnitType)
         {
             var result = await _apiClient.Hub.HandlingUnitType_DeleteAsync(handlingUnitType);
-            // Raised whatever the returned flag says, so listeners are told of a deletion even
-            // when the server reports false.
-            _entityEventStore.Raise(new EntityDeletedEvent<HandlingUnitType>(handlingUnitType));
+            // A false result means nothing was deleted, so no event is raised.
+            if (result)
+                await _entityEventStore.Raise(new EntityDeletedEvent<HandlingUnitType>(handlingUnitType));
             return result;
         }
 

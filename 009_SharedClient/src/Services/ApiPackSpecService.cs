@@ -26,17 +26,17 @@ public class ApiPackSpecService : IPackSpecService
     {
         var result = await _apiClient.Hub.PackSpec_AddAsync(packSpec);
         // The event is raised only after the hub call returns, so a call that throws raises
-        // nothing. It carries the object passed in, not the server's result.
-        _entityEventStore.Raise(new EntityCreatedEvent<PackSpec>(packSpec));
+        // nothing. It carries the server's result, with its new Id.
+        await _entityEventStore.Raise(new EntityCreatedEvent<PackSpec>(result));
         return result;
     }
 
     public async Task<bool> DeleteAsync(PackSpec packSpec)
     {
         var result = await _apiClient.Hub.PackSpec_DeleteAsync(packSpec);
-        // This runs whatever the returned flag is, so listeners hear of the delete even when the
-        // result is false.
-        _entityEventStore.Raise(new EntityDeletedEvent<PackSpec>(packSpec));
+        // A false result means nothing was deleted, so no event is raised.
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<PackSpec>(packSpec));
         return result;
     }
 
@@ -107,7 +107,7 @@ public class ApiPackSpecService : IPackSpecService
         var result = await _apiClient.Hub.PackSpec_UpdateAsync(packSpec);
         // Listeners get the caller's instance, so values the server changed on save are seen only
         // through the returned result.
-        _entityEventStore.Raise(new EntityUpdatedEvent<PackSpec>(packSpec));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<PackSpec>(packSpec));
         return result;
     }
 

@@ -33,17 +33,18 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
     public async Task<ProductHandlingUnitTypeMapping> AddAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
     {
         var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_AddAsync(productProductHandlingUnitTypeMappingMapping);
-        // The event carries the instance the caller passed in, not the one the server returned.
-        _entityEventStore.Raise(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
+        // The event carries the instance the server returned, with its new Id.
+        await _entityEventStore.Raise(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(result));
         return result;
     }
 
     public async Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
     {
-        // The event below is raised whatever flag the server returns, and only if the call does
+        // The event below is raised only when the server returns true, and only if the call does
         // not throw.
         var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(productProductHandlingUnitTypeMappingMapping);
-        _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
         return result;
     }
 
@@ -77,7 +78,7 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
     public async Task<ProductHandlingUnitTypeMapping> UpdateAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
     {
         var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_UpdateAsync(productProductHandlingUnitTypeMappingMapping);
-        _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
         return result;
     }
 }

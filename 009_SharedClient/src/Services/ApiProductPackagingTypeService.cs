@@ -30,10 +30,10 @@ public class ApiProductPackagingTypeService : IProductPackagingTypeService
         async Task<bool> DeleteCore(ProductPackagingType productPackagingType)
         {
             var result = await _apiClient.Hub.ProductPackagingType_DeleteAsync(productPackagingType);
-            // Raised only after the hub call completes without throwing and even when the result
-            // is false, so listeners may hear of a delete the server did not perform. If the call
-            // throws, no event is raised.
-            _entityEventStore.Raise(new EntityDeletedEvent<ProductPackagingType>(productPackagingType));
+            // Raised only after the hub call completes without throwing and returns true, so
+            // listeners hear only of deletes the server performed.
+            if (result)
+                await _entityEventStore.Raise(new EntityDeletedEvent<ProductPackagingType>(productPackagingType));
             return result;
         }
     }
@@ -88,13 +88,13 @@ public class ApiProductPackagingTypeService : IProductPackagingTypeService
             var result = await _apiClient.Hub.ProductPackagingType_SaveAsync(productPackagingType);
             if (isCreate)
             {
-                // The event carries the object that was passed in, not the returned result, so
-                // listeners see its state as sent rather than anything the server filled in.
-                _entityEventStore.Raise(new EntityCreatedEvent<ProductPackagingType>(productPackagingType));
+                // The event carries the returned result, so listeners see what the server filled
+                // in, such as the new Id.
+                await _entityEventStore.Raise(new EntityCreatedEvent<ProductPackagingType>(result));
             }
             else
             {
-                _entityEventStore.Raise(new EntityUpdatedEvent<ProductPackagingType>(productPackagingType));
+                await _entityEventStore.Raise(new EntityUpdatedEvent<ProductPackagingType>(productPackagingType));
             }
             return result;
         }

@@ -47,9 +47,9 @@ public class ApiProductionRunService : IProductionRunService
         var result = await _apiClient.Hub.ProductionRun_SaveAsync(productionRun);
         // Created or updated is chosen from the caller's object, not from the server's reply.
         if (isNew)
-            _entityEventStore.Raise(new EntityCreatedEvent<ProductionRun>(result));
+            await _entityEventStore.Raise(new EntityCreatedEvent<ProductionRun>(result));
         else
-            _entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
+            await _entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
         return result;
     }
 
@@ -58,7 +58,7 @@ public class ApiProductionRunService : IProductionRunService
         // A false result means nothing was deleted, so no event is raised.
         var result = await _apiClient.Hub.ProductionRun_DeleteAsync(productionRun);
         if (result)
-            _entityEventStore.Raise(new EntityDeletedEvent<ProductionRun>(productionRun));
+            await _entityEventStore.Raise(new EntityDeletedEvent<ProductionRun>(productionRun));
         return result;
     }
 
@@ -66,7 +66,7 @@ public class ApiProductionRunService : IProductionRunService
     {
         var result = await _apiClient.Hub.ProductionRun_ConfirmBatchByproductsAsync(productionRunId, productionBatchId);
         // Raised even when the hub returns null, so listeners must handle a null entity.
-        _entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
         return result;
     }
 
@@ -75,7 +75,7 @@ public class ApiProductionRunService : IProductionRunService
         var result = await _apiClient.Hub.ProductionRun_ConfirmBatchFinishedProductsAsync(productionRunId, productionBatchId);
         // Same as batch byproducts: the update event is raised without checking the result for
         // null.
-        _entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
         return result;
     }
 }

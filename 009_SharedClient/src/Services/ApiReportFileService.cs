@@ -27,7 +27,7 @@ public class ApiReportFileService : IReportFileService
 
         // The event is raised only after the hub call returns, so if the call throws, no creation
         // is announced.
-        await _entityEventStore.Raise(new EntityCreatedEvent<ReportFile>(reportFile));
+        await _entityEventStore.Raise(new EntityCreatedEvent<ReportFile>(result));
 
         return result;
     }
@@ -36,7 +36,8 @@ public class ApiReportFileService : IReportFileService
     {
         var result = await _apiClient.Hub.ReportFile_DeleteAsync(reportFile);
 
-        _entityEventStore.Raise(new EntityDeletedEvent<ReportFile>(reportFile));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<ReportFile>(reportFile));
 
         return result;
     }

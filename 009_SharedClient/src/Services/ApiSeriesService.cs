@@ -45,9 +45,8 @@ namespace Shared.Client.Services
             // The hub call is awaited before the event is raised, so a failed call throws here and
             // listeners are never told of a series that was not stored.
             var result = await _apiClient.Hub.Series_AddAsync(series).ConfigureAwait(false);
-            // The event carries the series that was passed in, not the one the server returned, so
-            // values the server sets may be missing from it.
-            _entityEventStore.Raise(new EntityCreatedEvent<Series>(series));
+            // The event carries the series the server returned, with the values the server sets.
+            await _entityEventStore.Raise(new EntityCreatedEvent<Series>(result));
             return result;
         }
 
@@ -59,7 +58,7 @@ namespace Shared.Client.Services
             var result = await _apiClient.Hub.Series_UpdateAsync(series).ConfigureAwait(false);
             // Raised only after the hub call completes; if the update throws, no update event is
             // published.
-            _entityEventStore.Raise(new EntityUpdatedEvent<Series>(series));
+            await _entityEventStore.Raise(new EntityUpdatedEvent<Series>(series));
             return result;
         }
 
@@ -69,9 +68,9 @@ namespace Shared.Client.Services
         public async Task<bool> DeleteAsync(Series series)
         {
             var result = await _apiClient.Hub.Series_DeleteAsync(series).ConfigureAwait(false);
-            // The deleted event is raised whatever the returned flag says, so listeners hear of a
-            // delete even when the result is false.
-            _entityEventStore.Raise(new EntityDeletedEvent<Series>(series));
+            // A false result means nothing was deleted, so no event is raised.
+            if (result)
+                await _entityEventStore.Raise(new EntityDeletedEvent<Series>(series));
             return result;
         }
 

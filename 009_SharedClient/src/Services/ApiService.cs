@@ -33,17 +33,17 @@ public class ApiLocationService : ILocationService
     {
         var result = await _apiClient.Hub.Location_AddAsync(location);
         // The event is raised only after the hub call returns, so a failed add throws before
-        // anything is announced. It carries the location that was passed in, not the result the
-        // server sent back.
-        _entityEventStore.Raise(new EntityCreatedEvent<Location>(location));
+        // anything is announced. It carries the result the server sent back, with its new Id.
+        await _entityEventStore.Raise(new EntityCreatedEvent<Location>(result));
         return result;
     }
 
     public async Task<bool> DeleteAsync(Location location)
     {
         var result = await _apiClient.Hub.Location_DeleteAsync(location);
-        // The delete event is raised whatever the hub returns, even when the result is false.
-        _entityEventStore.Raise(new EntityDeletedEvent<Location>(location));
+        // A false result means nothing was deleted, so no event is raised.
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Location>(location));
         return result;
     }
 
@@ -101,9 +101,9 @@ public class ApiLocationService : ILocationService
     public async Task<Location> UpdateAsync(Location location)
     {
         var result = await _apiClient.Hub.Location_UpdateAsync(location);
-        // As with add, the event carries the caller's location instead of the returned result, so
-        // listeners may not see values the server filled in.
-        _entityEventStore.Raise(new EntityUpdatedEvent<Location>(location));
+        // The event carries the caller's location instead of the returned result, so listeners
+        // may not see values the server filled in.
+        await _entityEventStore.Raise(new EntityUpdatedEvent<Location>(location));
         return result;
     }
 }

@@ -33,13 +33,13 @@ public class ApiTerminalService(IApiClient apiClient, Shared.Events.Interfaces.I
         var added = await _apiClient.Hub.Terminal_AddAsync(terminal);
         // The event carries the hub's returned entity, not the argument, so listeners see
         // server-assigned values such as the new Id. If the hub call throws, no event is raised.
-        _entityEventStore.Raise(new EntityCreatedEvent<Terminal>(added));
+        await _entityEventStore.Raise(new EntityCreatedEvent<Terminal>(added));
         return added;
     }
     public async Task<Terminal> UpdateAsync(Terminal terminal)
     {
         var updated = await _apiClient.Hub.Terminal_UpdateAsync(terminal);
-        _entityEventStore.Raise(new EntityUpdatedEvent<Terminal>(updated));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<Terminal>(updated));
         return updated;
     }
 
@@ -51,9 +51,9 @@ public class ApiTerminalService(IApiClient apiClient, Shared.Events.Interfaces.I
     public async Task<bool> DeleteAsync(Terminal terminal)
     {
         var deleted = await _apiClient.Hub.Terminal_DeleteAsync(terminal);
-        // Raised with the caller's instance and regardless of the returned flag, so listeners are
-        // notified even when the hub reports false.
-        _entityEventStore.Raise(new EntityDeletedEvent<Terminal>(terminal));
+        // Raised with the caller's instance, and only when the hub reports the deletion.
+        if (deleted)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Terminal>(terminal));
         return deleted;
     }
     public async Task<Terminal?> FindByCodeAsync(string code, string[] includes) => await _apiClient.Hub.Terminal_FindByCodeAsync(code, includes);

@@ -28,7 +28,7 @@ public class ApiTerminalStateService : ITerminalStateService
         var result = await _apiClient.Hub.TerminalState_AddAsync(terminalState);
         // Raised only after the hub call completes; if the call throws, no created event is
         // raised.
-        _entityEventStore.Raise(new EntityCreatedEvent<TerminalState>(result));
+        await _entityEventStore.Raise(new EntityCreatedEvent<TerminalState>(result));
         return result;
     }
 
@@ -50,7 +50,7 @@ public class ApiTerminalStateService : ITerminalStateService
     public async Task<TerminalState> UpdateAsync(TerminalState terminalState)
     {
         var result = await _apiClient.Hub.TerminalState_UpdateAsync(terminalState);
-        _entityEventStore.Raise(new EntityUpdatedEvent<TerminalState>(result));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<TerminalState>(result));
         return result;
     }
 

@@ -45,7 +45,7 @@ public class ApiTerminalTemplateService : ITerminalTemplateService
         // The event is raised only after the hub call returns, so a failed add throws and nothing
         // is announced; the event carries the server's result, not the object passed in.
         var result = await _apiClient.Hub.TerminalTemplate_AddAsync(terminalTemplate);
-        _entityEventStore.Raise(new EntityCreatedEvent<TerminalTemplate>(result));
+        await _entityEventStore.Raise(new EntityCreatedEvent<TerminalTemplate>(result));
         return result;
     }
 
@@ -54,7 +54,7 @@ public class ApiTerminalTemplateService : ITerminalTemplateService
         // As with add, the updated event follows a successful call and carries the returned
         // entity.
         var result = await _apiClient.Hub.TerminalTemplate_UpdateAsync(terminalTemplate);
-        _entityEventStore.Raise(new EntityUpdatedEvent<TerminalTemplate>(result));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<TerminalTemplate>(result));
         return result;
     }
 
@@ -73,9 +73,10 @@ public class ApiTerminalTemplateService : ITerminalTemplateService
     public async Task<bool> DeleteAsync(TerminalTemplate terminalTemplate)
     {
         var deleted = await _apiClient.Hub.TerminalTemplate_DeleteAsync(terminalTemplate);
-        // Raised whether or not the hub reports a deletion, and with the caller's instance rather
-        // than a server copy; listeners should not assume the row is gone.
-        _entityEventStore.Raise(new EntityDeletedEvent<TerminalTemplate>(terminalTemplate));
+        // Raised only when the hub reports a deletion, and with the caller's instance rather than
+        // a server copy.
+        if (deleted)
+            await _entityEventStore.Raise(new EntityDeletedEvent<TerminalTemplate>(terminalTemplate));
         return deleted;
     }
 

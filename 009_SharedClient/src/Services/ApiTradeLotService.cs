@@ -43,10 +43,9 @@ namespace Shared.Client.Services
 			var savedTradeLot = await _apiClient.Hub.TradeLot_SaveAsync(tradeLot);
 			if (isNew)
 			{
-				// The event carries the lot that was passed in, not the saved copy the hub
-				// returns, and is raised only after the hub call completes; if that call throws,
-				// no event is raised.
-				await _entityEventStore.Raise(new EntityCreatedEvent<TradeLot>(tradeLot));
+				// The event carries the saved copy the hub returns, with its new Id, and is raised
+				// only after the hub call completes; if that call throws, no event is raised.
+				await _entityEventStore.Raise(new EntityCreatedEvent<TradeLot>(savedTradeLot!));
 			}
 			else
 			{

@@ -22,13 +22,14 @@ namespace Shared.Client.Services
         public async Task<UOM> AddAsync(UOM uom)
         {
             var created = await _apiClient.Hub.UOM_AddAsync(uom);
-            _entityEventStore.Raise(new EntityCreatedEvent<UOM>(created));
+            await _entityEventStore.Raise(new EntityCreatedEvent<UOM>(created));
             return created;
         }
         public async Task<bool> DeleteById(UOM uom)
         {
             var removed = await _apiClient.Hub.UOM_DeleteAsync(uom);
-            _entityEventStore.Raise(new EntityDeletedEvent<UOM>(uom));
+            if (removed)
+                await _entityEventStore.Raise(new EntityDeletedEvent<UOM>(uom));
             return removed;
         }
         public async Task<Shared.Data.Entities.UOM> FindByIdAsync(System.Guid id, params string[]? includes)
@@ -99,7 +100,7 @@ namespace Shared.Client.Services
         public async Task<UOM> UpdateAsync(UOM uom)
         {
             var updated = await _apiClient.Hub.UOM_UpdateAsync(uom);
-            _entityEventStore.Raise(new EntityUpdatedEvent<UOM>(updated));
+            await _entityEventStore.Raise(new EntityUpdatedEvent<UOM>(updated));
             return updated;
         }
     }

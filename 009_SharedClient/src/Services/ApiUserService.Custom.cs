@@ -44,25 +44,24 @@ public class ApiUserService : IUserService
         // The event carries the user passed in, not the hub's result, so fields the server set are
         // absent from it. It is raised only after the hub call returns; if that call throws, no
         // event fires.
-        _entityEventStore.Raise(new EntityUpdatedEvent<Data.Entities.User>(user));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<Data.Entities.User>(user));
         return result;
     }
 
     public async Task<Data.Entities.User> AddAsync(Data.Entities.User user)
     {
         var result = await _apiClient.Hub.User_AddAsync(user);
-        // Same rule as update: raised after a successful add, with the caller's object, which may
-        // still have a null Id.
-        _entityEventStore.Raise(new EntityCreatedEvent<Data.Entities.User>(user));
+        // Raised after a successful add, with the hub's result, which carries the new Id.
+        await _entityEventStore.Raise(new EntityCreatedEvent<Data.Entities.User>(result));
         return result;
     }
 
     public async Task<bool> DeleteAsync(Data.Entities.User user)
     {
         var result = await _apiClient.Hub.User_DeleteAsync(user);
-        // Raised whatever the hub returns, so listeners see a delete event even when the result is
-        // false.
-        _entityEventStore.Raise(new EntityDeletedEvent<Data.Entities.User>(user));
+        // A false result means nothing was deleted, so no event is raised.
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Data.Entities.User>(user));
         return result;
     }
 

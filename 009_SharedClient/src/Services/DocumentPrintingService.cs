@@ -30,6 +30,7 @@ public class DocumentPrintingService {
         // and the line allocations' Lot.TradeLot paths are read through null-conditional
         // operators, so a missing include yields empty text instead of an exception.
         string[] includes = new string[] {
+         "Customer", "Supplier",
          "DeliveryCustomerAddress", "DeliveryCustomerAddress.Country",
          "DestinationLocation",
          "DocumentLines", "DocumentLines.Product", "DocumentLines.UOM", "DocumentLines.Product", "DocumentLines.Product.EggProductionSystem", "DocumentLines.Product.EggGrade", "DocumentLines.ProductPackaging", "DocumentLines.DocumentLineAllocations", "DocumentLines.DocumentLineAllocations.DestinationHandlingUnit", "DocumentLines.DocumentLineAllocations.Product", "DocumentLines.DocumentLineAllocations.Lot", "DocumentLines.DocumentLineAllocations.Lot.TradeLot", "DocumentLines.DocumentLineAllocations.UOM",

@@ -50,33 +50,39 @@ public partial class ConfigurationViewModel : ObservableObject
         var connected = await _apiClient.TryConnectAsync();
         if (connected)
         {
-            // Only terminals of the type that matches the running app are offered; any other
-            // ApplicationType throws, and the failed test leaves the previous status and list in
-            // place.
-            string terminalTypeCode = _appHelperService.ApplicationType switch
+            try
             {
-                ApplicationType.Web => "eggHouse",
-                ApplicationType.Desktop => "fixed",
-                ApplicationType.PrintServer => "printServer",
-                _ => throw new ArgumentOutOfRangeException()
-            };
+                // Only terminals of the type that matches the running app are offered; any other
+                // ApplicationType throws, and the failed test leaves the previous status and list in
+                // place.
+                string terminalTypeCode = _appHelperService.ApplicationType switch
+                {
+                    ApplicationType.Web => "eggHouse",
+                    ApplicationType.Desktop => "fixed",
+                    ApplicationType.PrintServer => "printServer",
+                    _ => throw new ArgumentOutOfRangeException()
+                };
             
-            // The list is loaded while the test connection is still open, because the hub is
-            // closed again a few lines below.
-            Terminals = await _apiClient.Hub.Terminal_GetByTerminalTypeCodeAsync(terminalTypeCode);
+                // The list is loaded while the test connection is still open, because the hub is
+                // closed again a few lines below.
+                Terminals = await _apiClient.Hub.Terminal_GetByTerminalTypeCodeAsync(terminalTypeCode);
             
-            // Setting this re-evaluates the Confirm button's CanExecute, since the field is
-            // annotated to notify ConfirmCommand.
-            IsConnectionValid = true;
-            ConnectionStatusText = "Ligação válida";
-            ConnectionStatusColor = "#0000FF"; // Cor de texto para válido
-
-            // The connection is only used to test reachability and fetch terminals; it is not kept
-            // open for the caller.
-            await _apiClient.DisconnectAsync();
+                // Setting this re-evaluates the Confirm button's CanExecute, since the field is
+                // annotated to notify ConfirmCommand.
+                IsConnectionValid = true;
+                ConnectionStatusText = "Ligação válida";
+                ConnectionStatusColor = "#0000FF"; // Cor de texto para válido
+            }
+            finally
+            {
+                // The connection is only used to test reachability and fetch terminals; it is not kept
+                // open for the caller.
+                await _apiClient.DisconnectAsync();
+            }
         }
         else
         {
+            IsConnectionValid = false;
             ConnectionStatusText = "Ligação inválida";
             ConnectionStatusColor = "#FF0000"; // Cor de texto para inválido
         }

@@ -81,21 +81,21 @@ namespace Shared.Client.ViewModels
         [RelayCommand]
         private async Task GoLastAsync()
         {
-            CurrentPage = 1;
+            CurrentPage = TotalPages;
             await LoadDataAsync();
         }
 
         [RelayCommand]
         private async Task GoPreviousAsync()
         {
-            CurrentPage--;
+            if (CurrentPage > 1) CurrentPage--;
             await LoadDataAsync();
         }
 
         [RelayCommand]
         private async Task GoNextAsync()
         {
-            CurrentPage++;
+            if (CurrentPage < TotalPages) CurrentPage++;
             await LoadDataAsync();
         }
 
@@ -128,11 +128,13 @@ namespace Shared.Client.ViewModels
         {
             // The Picture navigation is included so each product arrives with its image.
             var items = await _eggGraderProductService.GetAllAsync(_includes!, false);
+            // The hub has no paged call for these products, so the page is cut from the full list.
+            TotalPages = Math.Max(1, (items.Count + PageSize - 1) / PageSize);
             
             // The collection is cleared and then refilled, so it always mirrors only the latest
             // result.
             Items.Clear();
-            foreach (var item in items)
+            foreach (var item in items.Skip((CurrentPage - 1) * PageSize).Take(PageSize))
             {
                 Items.Add(item);
             }

@@ -14,14 +14,21 @@ public abstract partial class ViewModelBase : ObservableObject, IAsyncInitializa
     async Task IAsyncInitializable.EnsureInitializedAsync()
     {
         // A second call that arrives during or after the first returns at once, so the derived
-        // InitializeAsync runs at most once.
+        // InitializeAsync runs at most once unless it throws.
         if (_isInitializing) return;
         _isInitializing = true;
         
-        await InitializeAsync();
+        try
+        {
+            await InitializeAsync();
+        }
+        catch
+        {
+            // A failed initialization can be tried again by a later call.
+            _isInitializing = false;
+            throw;
+        }
         
-        // If the derived initialization throws, IsInitialized stays false and later calls still
-        // return early.
         IsInitialized = true;
         IsBusy = false;
     }

@@ -11,7 +11,7 @@ public class EggProducer
     /// Null for internal producers, which have a Location instead of a Supplier.
     /// </summary>
     public string? SupplierName => Supplier?.Name;
-    public string? Description { get; }
+    public string? Description { get; init; }
     public required EggProducerTypeCode EggProducerTypeCode { get; init; }
     public required EggProductionSystem EggProductionSystem { get; init; }
     public Location? Location { get; init; }
