@@ -18,15 +18,15 @@ public class BackfillEggGraderVirtualLocations : Migration
     protected override void Up(MigrationBuilder migrationBuilder)
     {
         // Enumerate active graders and insert a virtual LocationDef for each
-        var q = new Query("EggGraders")
+        var query = new Query("EggGraders")
             .Where("IsActive", true)
             .Select("Id");
         // The grader list is read when Up runs, while migrationBuilder.Sql only queues each
         // insert, so graders activated after this read get no location. With no active graders,
         // nothing is queued.
-        var groupers = DapperQueryFactory.FromQuery(q).Get<Guid>().ToList();
+        var graderIds = DapperQueryFactory.FromQuery(query).Get<Guid>().ToList();
 
-        foreach (var id in groupers)
+        foreach (var id in graderIds)
         {
             // insert into LocationDefs
             var insert = new Query("LocationDefs").AsInsert(new
@@ -47,8 +47,7 @@ public class BackfillEggGraderVirtualLocations : Migration
                 DeletedAt = (System.DateTimeOffset?)null,
                 DeletedBy = (string?)null
             });
-            var sql = DapperQueryFactory.FromQuery(insert).ToString();
-            migrationBuilder.Sql(sql);
+            migrationBuilder.Sql(DapperQueryFactory.FromQuery(insert).ToString());
         }
     }
 
