@@ -116,7 +116,7 @@ namespace Shared.Client.ViewModels
             RequestClose?.Invoke(false);
         }
 
-        [RelayCommand(CanExecute = nameof(CanExecuteClose))]
+        [RelayCommand(CanExecute = nameof(CanPrint))]
         private async Task Print()
         {
             // The command can still be invoked directly, bypassing CanExecute, so the null check
@@ -136,6 +136,6 @@ namespace Shared.Client.ViewModels
         /// are non-blank. Changing the selection re-queries this through NotifyCanExecuteChangedFor
         /// on the selected unit.
         /// </summary>
-        private bool CanExecuteClose() => SelectedHandlingUnit != null && !string.IsNullOrWhiteSpace(_printer) && !string.IsNullOrWhiteSpace(_reportFile);
+        private bool CanPrint() => SelectedHandlingUnit != null && !string.IsNullOrWhiteSpace(_printer) && !string.IsNullOrWhiteSpace(_reportFile);
     }
 }
