@@ -11,7 +11,7 @@ namespace Shared.Client.EqualityComparers
     public class EntityIdEqualityComparer<T> : IEqualityComparer<T>
         where T : BaseDbEntity
     {
-        public bool Equals(T b1, T b2) => b1?.Id == b2?.Id;
+        public bool Equals(T x, T y) => x?.Id == y?.Id;
 
         public int GetHashCode(T entity)
         {
