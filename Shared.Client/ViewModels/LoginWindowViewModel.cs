@@ -91,8 +91,8 @@ public partial class LoginWindowViewModel : ObservableObject
         }
 
         // Each switch button appears only for an allowed mode.
-        IsBackofficeLoginButtonVisible = IsBackofficeLoginAvailable ? true : false;
-        IsTouchLoginButtonVisible = IsTouchLoginAvailable ? true : false;
+        IsBackofficeLoginButtonVisible = IsBackofficeLoginAvailable;
+        IsTouchLoginButtonVisible = IsTouchLoginAvailable;
     }
 
     /// <summary>
@@ -143,7 +143,7 @@ public partial class LoginWindowViewModel : ObservableObject
         // user and the mode used.
         RequestClose?.Invoke(true, new LoginWindowResult()
         {
-            UserId = result.Value.Item1.Id!.Value,
+            UserId = result.Value.user.Id!.Value,
             ApplicationMode = ApplicationMode.Backoffice,
         });
     }
@@ -168,7 +168,7 @@ public partial class LoginWindowViewModel : ObservableObject
         
         RequestClose?.Invoke(true, new LoginWindowResult()
         {
-            UserId = result.Value.Item1.Id!.Value,
+            UserId = result.Value.user.Id!.Value,
             ApplicationMode = ApplicationMode.Touch,
         });
     }
