@@ -1,6 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Shared.Common;
+using Shared.Common.Constants;
 using Shared.Data.Entities;
 using Shared.Data.Filters;
 using Shared.DI.Infrastructure;
@@ -119,7 +120,7 @@ namespace Shared.Client.ViewModels
             var documentTypes = await _documentTypeService.GetAllAsync();
             // First throws if no document type has code "EC"; RefreshDocuments relies on this
             // field being set.
-            _ecDocumentType = documentTypes.First(dt => dt.Code == "EC");
+            _ecDocumentType = documentTypes.First(dt => dt.Code == DocumentTypeCodeConstant.EC);
 
             await RefreshDataAsync();
 
@@ -236,7 +237,7 @@ namespace Shared.Client.ViewModels
 
             // Lines and their products are loaded with each document so the lines can be shown and
             // filtered without another query.
-            string[] includes = ["DocumentLines", $"DocumentLines.Product"];
+            string[] includes = ["DocumentLines", "DocumentLines.Product"];
 
             var filter = new DocumentFilter
             {
