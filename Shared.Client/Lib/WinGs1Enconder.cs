@@ -12,9 +12,9 @@ namespace Shared.Client.Lib
             // Raw input gets its carets removed, group separators (0x1D) turned into carets, and a
             // leading caret added. Web links pass through unchanged.
             if (!str.StartsWith("http", StringComparison.OrdinalIgnoreCase))
-                str = "^" + str.Replace('^'.ToString(), string.Empty).Replace((char)0x1D, '^');
+                str = "^" + str.Replace("^", string.Empty).Replace((char)0x1D, '^');
 
-            string aiDataStr = str.Replace('^'.ToString(), string.Empty);
+            string aiDataStr = str.Replace("^", string.Empty);
             // This form has no carets or separators at all. It is used only as the fallback
             // attempt.
             string dataStr = aiDataStr.Replace((char)0x1D + string.Empty, string.Empty);

@@ -109,7 +109,6 @@ namespace Shared.Client.Network
             _connection.Closed += async (ex) =>
             {
                 await RaiseDisconnectedAsync();
-                await Task.CompletedTask;
             };
             _connection.Reconnecting += async (ex) =>
             {

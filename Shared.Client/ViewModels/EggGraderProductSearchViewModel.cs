@@ -127,7 +127,7 @@ namespace Shared.Client.ViewModels
         private async Task LoadDataAsync()
         {
             // The Picture navigation is included so each product arrives with its image.
-            var items = await _eggGraderProductService.GetAllAsync(_includes!, false);
+            var items = await _eggGraderProductService.GetAllAsync(_includes, false);
             // The hub has no paged call for these products, so the page is cut from the full list.
             TotalPages = Math.Max(1, (items.Count + PageSize - 1) / PageSize);
             
