@@ -27,9 +27,9 @@ public sealed record CarrierType
     /// The constructor is private, so Internal and External are the only instances; record equality
     /// compares Code and Name.
     /// </summary>
-    private CarrierType(CarrierTypeCode carrierType, string displayName)
+    private CarrierType(CarrierTypeCode carrierTypeCode, string displayName)
     {
-        Code = carrierType;
+        Code = carrierTypeCode;
         Name = displayName;
     }
     #endregion

@@ -48,9 +48,9 @@ public sealed record OperationType
     /// <summary>
     /// The constructor is private, so the static fields are the complete set of operation types.
     /// </summary>
-    private OperationType(OperationTypeCode operationType, string displayName, bool canBeUsedInPackSpec)
+    private OperationType(OperationTypeCode operationTypeCode, string displayName, bool canBeUsedInPackSpec)
     {
-        Code = operationType;
+        Code = operationTypeCode;
         Name = displayName;
         CanBeUsedInPackSpec = canBeUsedInPackSpec;
     }

@@ -16,9 +16,9 @@ public class InfeedType
     /// <summary>
     /// The constructor is private, so Accumulator and Loader are the only instances.
     /// </summary>
-    private InfeedType(InfeedTypeCode infeedType, string displayName)
+    private InfeedType(InfeedTypeCode infeedTypeCode, string displayName)
     {
-        Code = infeedType;
+        Code = infeedTypeCode;
         Name = displayName;
     }
 
