@@ -4,11 +4,6 @@ namespace Shared.Events;
 
 public class TerminalConnectedEvent
 {
-    /// <summary>
-    /// Terminal can be assigned only from within the class.
-    /// </summary>
-    private Terminal terminal;
-
     public Terminal Terminal { get; private set; }
 
     public TerminalConnectedEvent(Terminal terminal)
@@ -19,8 +14,6 @@ public class TerminalConnectedEvent
 
 public class TerminalDisconnectedEvent
 {
-    private Terminal terminal;
-
     public Terminal Terminal { get; private set; }
 
     public TerminalDisconnectedEvent(Terminal terminal)
