@@ -22,7 +22,7 @@ public class EntityEventStore : IEntityEventStore
     public async Task Raise<TEvent>(TEvent eventItem)
     {
         var eventType = eventItem.GetType();
-        var inheritanceChain = new List<Task>();
+        var handlerTasks = new List<Task>();
             
         // Walk up the inheritance chain, starting at the actual event type
         while (eventType != null && eventType != typeof(object))
@@ -38,8 +38,7 @@ public class EntityEventStore : IEntityEventStore
                     {
                         // Handlers run in parallel on the thread pool, with no ordering between
                         // them.
-                        var task = Task.Run(() => typedHandler(eventItem));
-                        inheritanceChain.Add(task);
+                        handlerTasks.Add(Task.Run(() => typedHandler(eventItem)));
                     }
                 }
             }
@@ -47,6 +46,6 @@ public class EntityEventStore : IEntityEventStore
         }
             
         // Wait for all handlers to complete
-        await Task.WhenAll(inheritanceChain);
+        await Task.WhenAll(handlerTasks);
     }
 }
