@@ -81,9 +81,7 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
         // failed create by throwing; a file already under that name is kept and returned.
         CreateEmptyFile(path);
 
-        ReportFile? entity = await FindByIdAsync(reportPath, includeContent: false) ?? throw new Exception("Relatorio nao criado");
-
-        return entity!;
+        return await FindByIdAsync(reportPath, includeContent: false) ?? throw new Exception("Relatorio nao criado");
     }
 
     public async Task<bool> DeleteAsync(ReportFile reportFile)
@@ -141,8 +139,7 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
         // The new id is "typeId/name.frx" with forward slashes, matching how ids are built from
         // relative paths, so FindByIdAsync can resolve it on any platform.
         string newId = Path.Combine(GetTypeIdFromId(reportFile.Id), targetFileName).Replace('\\', '/');
-        ReportFile? reportFileResult = await FindByIdAsync(newId, includeContent: false) ?? throw new Exception("Relatorio nao criado");
-        return reportFileResult!;
+        return await FindByIdAsync(newId, includeContent: false) ?? throw new Exception("Relatorio nao criado");
     }
 
     public async Task<ReportFile?> FindByIdAsync(string id, bool includeContent = false)
@@ -231,8 +228,8 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
         List<ReportFile> filtered = [.. records.Where((r) => r.LastModified > dateTime)];
 
         if (includeContent)
-            foreach (ReportFile filter in filtered)
-                await IncludeContent(filter);
+            foreach (ReportFile reportFile in filtered)
+                await IncludeContent(reportFile);
 
         return filtered;
     }
@@ -284,8 +281,7 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
         }
 
         string newId = Path.Combine(GetTypeIdFromId(reportFile.Id), targetFileName).Replace('\\', '/');
-        ReportFile? reportFileResult = await FindByIdAsync(newId, includeContent: false) ?? throw new Exception("Relatorio nao renomeado");
-        return reportFileResult;
+        return await FindByIdAsync(newId, includeContent: false) ?? throw new Exception("Relatorio nao renomeado");
     }
 
     /// <summary>
@@ -338,8 +334,7 @@ public partial class LocalReportFileService(ILogger<LocalReportFileService> logg
         {
             File.SetCreationTimeUtc(path, reportFile.LastModified.ToUniversalTime());
         }
-        ReportFile report = await FindByIdAsync(reportFile.Id) ?? throw new Exception("Relatorio nao Sincronizado");
-        return report!;
+        return await FindByIdAsync(reportFile.Id) ?? throw new Exception("Relatorio nao Sincronizado");
     }
 
     public async Task<List<ReportFile>> SyncAsync(List<ReportFile> entities)
