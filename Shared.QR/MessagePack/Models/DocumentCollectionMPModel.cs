@@ -40,12 +40,12 @@ public partial class DocumentCollectionMPModel
     {
         var documents = new List<Document>();
 
-        foreach (var dm in Documents)
+        foreach (var documentEntry in Documents)
         {
             // Line DocumentId values hold the document's Guid key, not its position key in
             // Documents.
-            var documentModelId = dm.Value.Id;
-            var documentModel = dm.Value;
+            var documentModelId = documentEntry.Value.Id;
+            var documentModel = documentEntry.Value;
 
             var document = new Document()
             {
@@ -87,9 +87,9 @@ public partial class DocumentCollectionMPModel
 
             var lines = new List<DocumentLine>();
 
-            foreach (var lm in lineModels)
+            foreach (var lineEntry in lineModels)
             {
-                var lineModel = lm.Value;
+                var lineModel = lineEntry.Value;
 
                 var line = new DocumentLine()
                 {
