@@ -6,7 +6,7 @@ using Shared.Data.Entities;
 
 namespace Shared.QR.MessagePack.Models;
 
-[global::MessagePack.MessagePackObject(false)]
+[MessagePackObject]
 public partial class DocumentCollectionMPModel
 {
     /// <summary>

@@ -6,7 +6,7 @@ namespace Shared.QR.MessagePack.Models;
 /// Integer keys make MessagePack write this object as an array, so keys must stay unique and
 /// unchanged for payloads already encoded to read back.
 /// </summary>
-[global::MessagePack.MessagePackObject(false)]
+[MessagePackObject]
 public class DocumentLineMPModel
 {
     [Key(0)] public short Id { get; set; }

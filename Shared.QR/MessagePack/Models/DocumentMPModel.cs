@@ -6,7 +6,7 @@ namespace Shared.QR.MessagePack.Models;
 /// Every property is a short key into a lookup table in the owning collection, not the value
 /// itself; a key's meaning depends on the collection it was packed with.
 /// </summary>
-[global::MessagePack.MessagePackObject(false)]
+[MessagePackObject]
 public class DocumentMPModel
 {
     [Key(0)] public short Id { get; set; }
