@@ -834,11 +834,11 @@ namespace Shared.Client.Proxies
             public Task<ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping ProductEggSizeMapping) =>
                 connection.InvokeCoreAsync<ProductEggSizeMapping>(nameof(ProductEggSizeMapping_UpdateAsync), new object?[] { ProductEggSizeMapping }, cancellationToken: default);
 
-            public Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping) =>
-                connection.InvokeCoreAsync<ProductHandlingUnitTypeMapping>(nameof(ProductHandlingUnitTypeMapping_AddAsync), new object?[] { productProductHandlingUnitTypeMappingMapping }, cancellationToken: default);
+            public Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) =>
+                connection.InvokeCoreAsync<ProductHandlingUnitTypeMapping>(nameof(ProductHandlingUnitTypeMapping_AddAsync), new object?[] { productHandlingUnitTypeMapping }, cancellationToken: default);
 
-            public Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping) =>
-                connection.InvokeCoreAsync<bool>(nameof(ProductHandlingUnitTypeMapping_DeleteAsync), new object?[] { productProductHandlingUnitTypeMappingMapping }, cancellationToken: default);
+            public Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) =>
+                connection.InvokeCoreAsync<bool>(nameof(ProductHandlingUnitTypeMapping_DeleteAsync), new object?[] { productHandlingUnitTypeMapping }, cancellationToken: default);
 
             public Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_FindByIdAsync(Guid id, string[]? includes) =>
                 connection.InvokeCoreAsync<ProductHandlingUnitTypeMapping>(nameof(ProductHandlingUnitTypeMapping_FindByIdAsync), new object?[] { id, includes }, cancellationToken: default);
@@ -852,8 +852,8 @@ namespace Shared.Client.Proxies
             public Task<List<ProductHandlingUnitTypeMapping>> ProductHandlingUnitTypeMapping_GetUpdatedSinceAsync(DateTime dateTime, string[]? includes, bool includeDeleted) =>
                 connection.InvokeCoreAsync<List<ProductHandlingUnitTypeMapping>>(nameof(ProductHandlingUnitTypeMapping_GetUpdatedSinceAsync), new object?[] { dateTime, includes, includeDeleted }, cancellationToken: default);
 
-            public Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping) =>
-                connection.InvokeCoreAsync<ProductHandlingUnitTypeMapping>(nameof(ProductHandlingUnitTypeMapping_UpdateAsync), new object?[] { productProductHandlingUnitTypeMappingMapping }, cancellationToken: default);
+            public Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) =>
+                connection.InvokeCoreAsync<ProductHandlingUnitTypeMapping>(nameof(ProductHandlingUnitTypeMapping_UpdateAsync), new object?[] { productHandlingUnitTypeMapping }, cancellationToken: default);
 
             public Task<List<ProductPackaging>> ProductPackaging_GetAllAsync(string[] includes, bool includeDeleted) =>
                 connection.InvokeCoreAsync<List<ProductPackaging>>(nameof(ProductPackaging_GetAllAsync), new object?[] { includes, includeDeleted }, cancellationToken: default);

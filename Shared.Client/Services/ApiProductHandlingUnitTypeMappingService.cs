@@ -30,21 +30,21 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
     /// The event is raised only after the hub call returns, so a call that throws publishes
     /// nothing.
     /// </summary>
-    public async Task<ProductHandlingUnitTypeMapping> AddAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async Task<ProductHandlingUnitTypeMapping> AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_AddAsync(productProductHandlingUnitTypeMappingMapping);
+        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_AddAsync(productHandlingUnitTypeMapping);
         // The event carries the instance the server returned, with its new Id.
         await _entityEventStore.Raise(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(result));
         return result;
     }
 
-    public async Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
         // The event below is raised only when the server returns true, and only if the call does
         // not throw.
-        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(productProductHandlingUnitTypeMappingMapping);
+        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(productHandlingUnitTypeMapping);
         if (result)
-            await _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
+            await _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
         return result;
     }
 
@@ -75,10 +75,10 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
         return _apiClient.Hub.ProductHandlingUnitTypeMapping_GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
     }
 
-    public async Task<ProductHandlingUnitTypeMapping> UpdateAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async Task<ProductHandlingUnitTypeMapping> UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_UpdateAsync(productProductHandlingUnitTypeMappingMapping);
-        await _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
+        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_UpdateAsync(productHandlingUnitTypeMapping);
+        await _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
         return result;
     }
 }

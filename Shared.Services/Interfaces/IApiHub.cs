@@ -244,13 +244,13 @@ namespace Shared.Interfaces
         Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetByProductIdAsync(Guid productId, string[] includes);
         Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetUpdatedSinceAsync(DateTime dateTime, string[] includes, bool includeDeleted);
         Task<ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping ProductEggSizeMapping);
-        Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping);
-        Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping);
+        Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
+        Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
         Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_FindByIdAsync(Guid id, string[]? includes);
         Task<List<ProductHandlingUnitTypeMapping>?> ProductHandlingUnitTypeMapping_GetAllAsync(ProductHandlingUnitTypeMappingFilter filter, string[]? includes, bool includeDeleted);
         Task<PaginatedResult<ProductHandlingUnitTypeMapping>> ProductHandlingUnitTypeMapping_GetPaginatedAsync(int pageNumber, int pageSize, string? search, string[]? includeProperties);
         Task<List<ProductHandlingUnitTypeMapping>> ProductHandlingUnitTypeMapping_GetUpdatedSinceAsync(DateTime dateTime, string[]? includes, bool includeDeleted);
-        Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping);
+        Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
         Task<List<ProductPackaging>> ProductPackaging_GetAllAsync(string[] includes, bool includeDeleted);
         Task<bool> ProductPackagingType_DeleteAsync(ProductPackagingType productPackagingType);
         Task<ProductPackagingType?> ProductPackagingType_FindByIdAsync(Guid id, string[]? includes);
