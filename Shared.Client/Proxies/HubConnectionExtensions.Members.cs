@@ -381,8 +381,8 @@ namespace Shared.Client.Proxies
             public Task<Driver?> Driver_FindByCodeAsync(string code, string[]? includes) =>
                 connection.InvokeCoreAsync<Driver?>(nameof(Driver_FindByCodeAsync), new object?[] { code, includes }, cancellationToken: default);
 
-            public Task<Driver?> Driver_FindByIdAsync(Guid seriesId, string[]? includes) =>
-                connection.InvokeCoreAsync<Driver?>(nameof(Driver_FindByIdAsync), new object?[] { seriesId, includes }, cancellationToken: default);
+            public Task<Driver?> Driver_FindByIdAsync(Guid id, string[]? includes) =>
+                connection.InvokeCoreAsync<Driver?>(nameof(Driver_FindByIdAsync), new object?[] { id, includes }, cancellationToken: default);
 
             public Task<List<Driver>> Driver_GetAllAsync(string[]? includes, bool includeDeleted) =>
                 connection.InvokeCoreAsync<List<Driver>>(nameof(Driver_GetAllAsync), new object?[] { includes, includeDeleted }, cancellationToken: default);

@@ -60,9 +60,9 @@ public class ApiDriverService(IApiClient apiClient, IEntityEventStore entityEven
         return await _apiClient.Hub.Driver_FindByCodeAsync(code, includes);
     }
 
-    public async Task<Driver?> FindByIdAsync(Guid seriesId, string[]? includes = null, CancellationToken cancellationToken = default)
+    public async Task<Driver?> FindByIdAsync(Guid id, string[]? includes = null, CancellationToken cancellationToken = default)
     {
-        return await _apiClient.Hub.Driver_FindByIdAsync(seriesId, includes);
+        return await _apiClient.Hub.Driver_FindByIdAsync(id, includes);
     }
 
     public async Task<List<Driver>> GetAllAsync(string[]? includes = null, bool includeDeleted = false, CancellationToken cancellationToken = default)

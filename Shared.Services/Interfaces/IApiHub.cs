@@ -93,7 +93,7 @@ namespace Shared.Interfaces
         Task<Driver> Driver_AddAsync(Driver driver);
         Task<bool> Driver_DeleteAsync(Driver driver);
         Task<Driver?> Driver_FindByCodeAsync(string code, string[]? includes);
-        Task<Driver?> Driver_FindByIdAsync(Guid seriesId, string[]? includes);
+        Task<Driver?> Driver_FindByIdAsync(Guid id, string[]? includes);
         Task<List<Driver>> Driver_GetAllAsync(string[]? includes, bool includeDeleted);
         Task<Driver?> Driver_GetFirstAsync(List<OrderCriterion<Driver>>? orderCriteria, string[]? includes);
         Task<Driver?> Driver_GetLastAsync(List<OrderCriterion<Driver>>? orderCriteria, string[]? includes);

@@ -10,7 +10,7 @@ namespace Shared.Interfaces
         Task<Driver> AddAsync(Driver driver, CancellationToken cancellationToken = default);
         Task<bool> DeleteAsync(Driver driver, CancellationToken cancellationToken = default);
         Task<Driver?> FindByCodeAsync(string code, string[]? includes = null, CancellationToken cancellationToken = default);
-        Task<Driver?> FindByIdAsync(Guid seriesId, string[]? includes = null, CancellationToken cancellationToken = default);
+        Task<Driver?> FindByIdAsync(Guid id, string[]? includes = null, CancellationToken cancellationToken = default);
         Task<List<Driver>> GetAllAsync(string[]? includes = null, bool includeDeleted = false, CancellationToken cancellationToken = default);
         Task<Driver?> GetFirstAsync(List<OrderCriterion<Driver>>? orderCriteria, string[]? includes = null, CancellationToken cancellationToken = default);
         Task<Driver?> GetLastAsync(List<OrderCriterion<Driver>>? orderCriteria, string[]? includes = null, CancellationToken cancellationToken = default);
