@@ -198,8 +198,8 @@ namespace Shared.Client.Proxies
             public Task<List<Carrier>> Carrier_GetUpdatedSinceAsync(DateTime dateTime, string[] includes, bool includeDeleted) =>
                 connection.InvokeCoreAsync<List<Carrier>>(nameof(Carrier_GetUpdatedSinceAsync), new object?[] { dateTime, includes, includeDeleted }, cancellationToken: default);
 
-            public Task<(int created, int updated)> Carrier_SaveManyAsync(List<Carrier> customers) =>
-                connection.InvokeCoreAsync<(int created, int updated)>(nameof(Carrier_SaveManyAsync), new object?[] { customers }, cancellationToken: default);
+            public Task<(int created, int updated)> Carrier_SaveManyAsync(List<Carrier> carriers) =>
+                connection.InvokeCoreAsync<(int created, int updated)>(nameof(Carrier_SaveManyAsync), new object?[] { carriers }, cancellationToken: default);
 
             public Task<Carrier> Carrier_UpdateAsync(Carrier carrier) =>
                 connection.InvokeCoreAsync<Carrier>(nameof(Carrier_UpdateAsync), new object?[] { carrier }, cancellationToken: default);

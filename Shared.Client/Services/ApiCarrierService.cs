@@ -104,9 +104,9 @@ public partial class ApiCarrierService(IApiClient apiClient, IEntityEventStore e
         return await UpdateAsync(carrier);
     }
 
-    public async Task<(int created, int updated)> SaveManyAsync(List<Carrier> customers)
+    public async Task<(int created, int updated)> SaveManyAsync(List<Carrier> carriers)
     {
-        var result = await apiClient.Hub.Carrier_SaveManyAsync(customers);
+        var result = await apiClient.Hub.Carrier_SaveManyAsync(carriers);
         // One summary event replaces a per-entity event for each carrier. The deleted count is
         // always 0 because a bulk save only creates or updates.
         await entityEventStore.Raise(new EntitiesChangedEvent<Carrier>(result.created, result.updated, 0));

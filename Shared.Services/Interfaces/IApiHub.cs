@@ -32,7 +32,7 @@ namespace Shared.Interfaces
         Task<PaginatedResult<Carrier>> Carrier_GetPaginated2Async(int pageNumber, int pageSize, string? search, List<SerializableOrderCriterion>? serializableCriteria, string[] includes);
         Task<Carrier?> Carrier_GetPreviousAsync(Guid currentId, List<OrderCriterion<Carrier>>? orderCriteria, string[] includes);
         Task<List<Carrier>> Carrier_GetUpdatedSinceAsync(DateTime dateTime, string[] includes, bool includeDeleted);
-        Task<(int created, int updated)> Carrier_SaveManyAsync(List<Carrier> customers);
+        Task<(int created, int updated)> Carrier_SaveManyAsync(List<Carrier> carriers);
         Task<Carrier> Carrier_UpdateAsync(Carrier carrier);
         Task<Company> Company_GetAsync();
         Task<Company> Company_UpdateAsync(Company company);

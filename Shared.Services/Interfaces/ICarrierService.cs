@@ -21,7 +21,7 @@ namespace Shared.Interfaces
         Task<Carrier?> GetPreviousAsync(Guid currentId, List<OrderCriterion<Carrier>>? orderCriteria, string[] includes);
         Task<List<Carrier>> GetUpdatedSinceAsync(DateTime dateTime, string[] includes, bool includeDeleted);
         Task<Carrier> SaveAsync(Carrier carrier);
-        Task<(int created, int updated)> SaveManyAsync(List<Carrier> customers);
+        Task<(int created, int updated)> SaveManyAsync(List<Carrier> carriers);
         Task<Carrier> UpdateAsync(Carrier carrier);
     }
 }
