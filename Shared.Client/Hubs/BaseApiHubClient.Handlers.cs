@@ -49,9 +49,9 @@ public partial class BaseApiHubClient
     public partial Task DriverDeleted(Driver driver);
     public partial Task DriverUpdated(Driver driver);
     public partial Task DriverBulkChanged(int createdCount, int updatedCount, int deletedCount);
-    public partial Task EggGraderProductCreated(EggGraderProduct eggGrader);
-    public partial Task EggGraderProductDeleted(EggGraderProduct eggGrader);
-    public partial Task EggGraderProductUpdated(EggGraderProduct eggGrader);
+    public partial Task EggGraderProductCreated(EggGraderProduct eggGraderProduct);
+    public partial Task EggGraderProductDeleted(EggGraderProduct eggGraderProduct);
+    public partial Task EggGraderProductUpdated(EggGraderProduct eggGraderProduct);
     public partial Task EggGraderCreated(EggGrader eggGrader);
     public partial Task EggGraderDeleted(EggGrader eggGrader);
     public partial Task EggGraderUpdated(EggGrader eggGrader);
@@ -79,9 +79,9 @@ public partial class BaseApiHubClient
     public partial Task PackSpecCreated(PackSpec packSpec);
     public partial Task PackSpecDeleted(PackSpec packSpec);
     public partial Task PackSpecUpdated(PackSpec packSpec);
-    public partial Task ProductHandlingUnitTypeMappingCreated(ProductHandlingUnitTypeMapping handlingUnitType);
-    public partial Task ProductHandlingUnitTypeMappingDeleted(ProductHandlingUnitTypeMapping handlingUnitType);
-    public partial Task ProductHandlingUnitTypeMappingUpdated(ProductHandlingUnitTypeMapping handlingUnitType);
+    public partial Task ProductHandlingUnitTypeMappingCreated(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
+    public partial Task ProductHandlingUnitTypeMappingDeleted(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
+    public partial Task ProductHandlingUnitTypeMappingUpdated(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
     public partial Task ProductPackagingTypeCreated(ProductPackagingType productPackagingType);
     public partial Task ProductPackagingTypeDeleted(ProductPackagingType productPackagingType);
     public partial Task ProductPackagingTypeUpdated(ProductPackagingType productPackagingType);

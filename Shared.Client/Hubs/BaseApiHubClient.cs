@@ -130,14 +130,14 @@ public partial class BaseApiHubClient : IApiHubClient, IApiHubClientAutoGen
     /// The parameter is an EggGraderProduct, so these events are keyed by EggGraderProduct and are
     /// separate from the EggGrader events below.
     /// </summary>
-    public partial async Task EggGraderProductCreated(EggGraderProduct eggGrader) => 
-        await _entityEventStore.Raise<EntityCreatedEvent<EggGraderProduct>>(new EntityCreatedEvent<EggGraderProduct>(eggGrader));
+    public partial async Task EggGraderProductCreated(EggGraderProduct eggGraderProduct) => 
+        await _entityEventStore.Raise<EntityCreatedEvent<EggGraderProduct>>(new EntityCreatedEvent<EggGraderProduct>(eggGraderProduct));
     
-    public partial async Task EggGraderProductDeleted(EggGraderProduct eggGrader) => 
-        await _entityEventStore.Raise<EntityDeletedEvent<EggGraderProduct>>(new EntityDeletedEvent<EggGraderProduct>(eggGrader));
+    public partial async Task EggGraderProductDeleted(EggGraderProduct eggGraderProduct) => 
+        await _entityEventStore.Raise<EntityDeletedEvent<EggGraderProduct>>(new EntityDeletedEvent<EggGraderProduct>(eggGraderProduct));
     
-    public partial async Task EggGraderProductUpdated(EggGraderProduct eggGrader) => 
-        await _entityEventStore.Raise<EntityUpdatedEvent<EggGraderProduct>>(new EntityUpdatedEvent<EggGraderProduct>(eggGrader));
+    public partial async Task EggGraderProductUpdated(EggGraderProduct eggGraderProduct) => 
+        await _entityEventStore.Raise<EntityUpdatedEvent<EggGraderProduct>>(new EntityUpdatedEvent<EggGraderProduct>(eggGraderProduct));
     
     #endregion
     
@@ -284,14 +284,14 @@ public partial class BaseApiHubClient : IApiHubClient, IApiHubClientAutoGen
     /// HandlingUnitType. Listeners for handling unit type changes therefore do not receive mapping
     /// changes.
     /// </summary>
-    public partial async Task ProductHandlingUnitTypeMappingCreated(ProductHandlingUnitTypeMapping handlingUnitType) => 
-        await _entityEventStore.Raise<EntityCreatedEvent<ProductHandlingUnitTypeMapping>>(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(handlingUnitType));
+    public partial async Task ProductHandlingUnitTypeMappingCreated(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) => 
+        await _entityEventStore.Raise<EntityCreatedEvent<ProductHandlingUnitTypeMapping>>(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
     
-    public partial async Task ProductHandlingUnitTypeMappingDeleted(ProductHandlingUnitTypeMapping handlingUnitType) => 
-        await _entityEventStore.Raise<EntityDeletedEvent<ProductHandlingUnitTypeMapping>>(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(handlingUnitType));
+    public partial async Task ProductHandlingUnitTypeMappingDeleted(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) => 
+        await _entityEventStore.Raise<EntityDeletedEvent<ProductHandlingUnitTypeMapping>>(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
     
-    public partial async Task ProductHandlingUnitTypeMappingUpdated(ProductHandlingUnitTypeMapping handlingUnitType) => 
-        await _entityEventStore.Raise<EntityUpdatedEvent<ProductHandlingUnitTypeMapping>>(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(handlingUnitType));
+    public partial async Task ProductHandlingUnitTypeMappingUpdated(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) => 
+        await _entityEventStore.Raise<EntityUpdatedEvent<ProductHandlingUnitTypeMapping>>(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
     
     #endregion
     

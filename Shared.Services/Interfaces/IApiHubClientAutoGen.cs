@@ -22,9 +22,9 @@ namespace Shared.Interfaces
         Task DriverDeleted(Driver driver);
         Task DriverUpdated(Driver driver);
         Task DriverBulkChanged(int createdCount, int updatedCount, int deletedCount);
-        Task EggGraderProductCreated(EggGraderProduct eggGrader);
-        Task EggGraderProductDeleted(EggGraderProduct eggGrader);
-        Task EggGraderProductUpdated(EggGraderProduct eggGrader);
+        Task EggGraderProductCreated(EggGraderProduct eggGraderProduct);
+        Task EggGraderProductDeleted(EggGraderProduct eggGraderProduct);
+        Task EggGraderProductUpdated(EggGraderProduct eggGraderProduct);
         Task EggGraderCreated(EggGrader eggGrader);
         Task EggGraderDeleted(EggGrader eggGrader);
         Task EggGraderUpdated(EggGrader eggGrader);
@@ -53,9 +53,9 @@ namespace Shared.Interfaces
         Task PackSpecCreated(PackSpec packSpec);
         Task PackSpecDeleted(PackSpec packSpec);
         Task PackSpecUpdated(PackSpec packSpec);
-        Task ProductHandlingUnitTypeMappingCreated(ProductHandlingUnitTypeMapping handlingUnitType);
-        Task ProductHandlingUnitTypeMappingDeleted(ProductHandlingUnitTypeMapping handlingUnitType);
-        Task ProductHandlingUnitTypeMappingUpdated(ProductHandlingUnitTypeMapping handlingUnitType);
+        Task ProductHandlingUnitTypeMappingCreated(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
+        Task ProductHandlingUnitTypeMappingDeleted(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
+        Task ProductHandlingUnitTypeMappingUpdated(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
         Task ProductPackagingTypeCreated(ProductPackagingType productPackagingType);
         Task ProductPackagingTypeDeleted(ProductPackagingType productPackagingType);
         Task ProductPackagingTypeUpdated(ProductPackagingType productPackagingType);
