@@ -58,15 +58,15 @@ public class ApiTerminalStateService : ITerminalStateService
     /// A null id means the record was never saved and is created; any id, even an empty Guid, goes
     /// to update.
     /// </summary>
-    public async Task<TerminalState> AddOrUpdateAsync(TerminalState terminal)
+    public async Task<TerminalState> AddOrUpdateAsync(TerminalState terminalState)
     {
-        if (!terminal.Id.HasValue)
+        if (!terminalState.Id.HasValue)
         {
-            return await AddAsync(terminal);
+            return await AddAsync(terminalState);
         }
         else
         {
-            return await UpdateAsync(terminal);
+            return await UpdateAsync(terminalState);
         }
     }
 }

@@ -9,6 +9,6 @@ namespace Shared.Interfaces
         Task<List<TerminalState>> GetAllAsync(string[] includes, bool includeDeleted);
         Task<List<TerminalState>> GetUpdatedSinceAsync(DateTime dateTime, string[] includes, bool includeDeleted);
         Task<TerminalState> UpdateAsync(TerminalState terminalState);
-        Task<TerminalState> AddOrUpdateAsync(TerminalState terminal);
+        Task<TerminalState> AddOrUpdateAsync(TerminalState terminalState);
     }
 }
