@@ -72,7 +72,7 @@ namespace Shared.Services
             // error.
             IEnumerable<EggProducer> results = locationEggProducers
                 .Concat(supplierEggProducers)
-                .Where(results => eggProducerCodeValidator.Validate(results.Code).IsValid);
+                .Where(x => eggProducerCodeValidator.Validate(x.Code).IsValid);
 
             if (filter.EggProductionSystemId is not null)
             {
