@@ -32,59 +32,42 @@ namespace Shared.Client.Services
                 await _entityEventStore.Raise(new EntityDeletedEvent<UOM>(uom));
             return removed;
         }
-        public async Task<Shared.Data.Entities.UOM> FindByIdAsync(System.Guid id, params string[]? includes)
+        public async Task<UOM> FindByIdAsync(Guid id, params string[]? includes)
         {
             return await _apiClient.Hub.UOM_FindByIdAsync(id, includes);
         }
-#pragma warning disable CS1998
-        public async Task<System.Collections.Generic.List<Shared.Data.Entities.UOM>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
+        public async Task<List<UOM>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
         {
             return await _apiClient.Hub.UOM_GetAllAsync(includes, includeDeleted);
         }
-#pragma warning restore CS1998
-#pragma warning disable CS1998
-        public async Task<Data.Entities.UOM> GetFirstAsync(System.Collections.Generic.List<Shared.Data.Common.OrderCriterion<Data.Entities.UOM>> orderCriteria, params string[]? includes)
+        public async Task<UOM> GetFirstAsync(List<OrderCriterion<UOM>> orderCriteria, params string[]? includes)
         {
             return await _apiClient.Hub.UOM_GetFirstAsync(orderCriteria, includes);
         }
-#pragma warning restore CS1998
-#pragma warning disable CS1998
-        public async Task<Data.Entities.UOM> GetLastAsync(System.Collections.Generic.List<Shared.Data.Common.OrderCriterion<Data.Entities.UOM>> orderCriteria, params string[]? includes)
+        public async Task<UOM> GetLastAsync(List<OrderCriterion<UOM>> orderCriteria, params string[]? includes)
         {
             return await _apiClient.Hub.UOM_GetLastAsync(orderCriteria, includes);
         }
-#pragma warning restore CS1998
-#pragma warning disable CS1998
-        public async Task<Data.Entities.UOM> GetNextAsync(System.Guid currentId, System.Collections.Generic.List<Shared.Data.Common.OrderCriterion<Data.Entities.UOM>> orderCriteria, params string[]? includes)
+        public async Task<UOM> GetNextAsync(Guid currentId, List<OrderCriterion<UOM>> orderCriteria, params string[]? includes)
         {
             return await _apiClient.Hub.UOM_GetNextAsync(currentId, orderCriteria, includes);
         }
-#pragma warning restore CS1998
-#pragma warning disable CS1998
-        public async Task<Shared.Common.PaginatedResult<Shared.Data.Entities.UOM>> GetPaginatedAsync(int pageNumber, int pageSize, string? search, params string[]? includes)
+        public async Task<PaginatedResult<UOM>> GetPaginatedAsync(int pageNumber, int pageSize, string? search, params string[]? includes)
         {
-            var res = await _apiClient.Hub.UOM_GetPaginatedAsync(pageNumber, pageSize, search, includes);
-            return res;
+            return await _apiClient.Hub.UOM_GetPaginatedAsync(pageNumber, pageSize, search, includes);
         }
-#pragma warning restore CS1998
-#pragma warning disable CS1998
-        public async Task<Data.Entities.UOM> GetPreviousAsync(System.Guid currentId, System.Collections.Generic.List<Shared.Data.Common.OrderCriterion<Data.Entities.UOM>> orderCriteria, params string[]? includes)
+        public async Task<UOM> GetPreviousAsync(Guid currentId, List<OrderCriterion<UOM>> orderCriteria, params string[]? includes)
         {
             return await _apiClient.Hub.UOM_GetPreviousAsync(currentId, orderCriteria, includes);
         }
-#pragma warning restore CS1998
-#pragma warning disable CS1998
-        public async Task<Shared.Data.Entities.UOM> GetTestingDatabaseEntity()
+        public async Task<UOM> GetTestingDatabaseEntity()
         {
-            return (await GetAllAsync(null, false)).First(e => e.Id == System.Guid.Parse("cd2b0c39-8cd8-4433-acfc-50ba427faba8"));
+            return (await GetAllAsync(null, false)).First(e => e.Id == Guid.Parse("cd2b0c39-8cd8-4433-acfc-50ba427faba8"));
         }
-#pragma warning restore CS1998
-#pragma warning disable CS1998
-        public async Task<System.Collections.Generic.List<Shared.Data.Entities.UOM>> GetUpdatedSinceAsync(System.DateTime dateTime, string[]? includes = null, bool includeDeleted = false)
+        public async Task<List<UOM>> GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false)
         {
             return await _apiClient.Hub.UOM_GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
         }
-#pragma warning restore CS1998
 
         public async Task<UOM> Save(UOM uom)
         {
