@@ -89,8 +89,8 @@ public class ApiCustomerService : ICustomerService
     public async Task<Customer> SaveAsync(Customer customer)
     {
         // A customer with no Id is treated as new and added; any Id, even one the server lacks,
-        // goes to update. The cast reads the Id declared on BaseDbEntity.
-        if (!((BaseDbEntity)customer).Id.HasValue)
+        // goes to update.
+        if (!customer.Id.HasValue)
         {
             return await AddAsync(customer);
         }
@@ -103,7 +103,7 @@ public class ApiCustomerService : ICustomerService
         var result = await _apiClient.Hub.Customer_SaveManyAsync(customers);
         // The event carries the server's inserted and updated counts, with deletions fixed at zero
         // because a bulk save never deletes.
-        await _entityEventStore.Raise(new EntitiesChangedEvent<Customer>(result.Item1, result.Item2, 0));
+        await _entityEventStore.Raise(new EntitiesChangedEvent<Customer>(result.inserted, result.updated, 0));
         return result;
     }
 

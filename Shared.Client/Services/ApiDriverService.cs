@@ -87,8 +87,7 @@ public class ApiDriverService(IApiClient apiClient, IEntityEventStore entityEven
 
     public async Task<PaginatedResult<Driver>> GetPaginatedAsync(int pageNumber, int pageSize, string? search, string[]? includes = null, CancellationToken cancellationToken = default)
     {
-        var r = await _apiClient.Hub.Driver_GetPaginatedAsync(pageNumber, pageSize, search, includes);
-        return r;
+        return await _apiClient.Hub.Driver_GetPaginatedAsync(pageNumber, pageSize, search, includes);
     }
 
     public async Task<Driver?> GetPreviousAsync(Guid currentId, List<OrderCriterion<Driver>>? orderCriteria, string[]? includes = null, CancellationToken cancellationToken = default)

@@ -19,9 +19,7 @@ public class ApiEggProductionSystemService(
     public async Task<List<EggProductionSystem>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
     {
         // Every call is a hub round trip; nothing is cached on the client.
-        var response = await _apiClient.Hub.EggProductionSystem_GetAllAsync(includes, includeDeleted);
-
-        return response;
+        return await _apiClient.Hub.EggProductionSystem_GetAllAsync(includes, includeDeleted);
     }
 
     /// <inheritdoc />
@@ -31,8 +29,6 @@ public class ApiEggProductionSystemService(
         bool includeDeleted = false)
     {
         // The date is sent as given, with no time-zone conversion, so callers choose its kind.
-        var response = await _apiClient.Hub.EggProductionSystem_GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
-
-        return response;
+        return await _apiClient.Hub.EggProductionSystem_GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
     }
 }

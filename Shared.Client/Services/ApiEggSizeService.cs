@@ -35,9 +35,7 @@ public class ApiEggSizeService(
     /// <inheritdoc />
     public async Task<List<EggSize>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
     {
-        var response = await _apiClient.Hub.EggSize_GetAllAsync(includes, includeDeleted);
-
-        return response;
+        return await _apiClient.Hub.EggSize_GetAllAsync(includes, includeDeleted);
     }
 
     /// <inheritdoc />

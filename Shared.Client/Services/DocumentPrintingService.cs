@@ -39,9 +39,7 @@ public class DocumentPrintingService {
          "Vehicle"
         };
 
-        var document = await _documentService.GetByIdAsync(documentId, includes);
-
-        return document;
+        return await _documentService.GetByIdAsync(documentId, includes);
     }
 
     /// <summary>
@@ -263,7 +261,6 @@ public class DocumentPrintingService {
             // loaded only with their lines, and not from the print model.
             var documents = await _documentService.GetDocumentWithRelatedList(documentId, new string[] { "DocumentLines"});
             qrCodeParts = qrCodeService.SerializeDocuments(documents).GetParts().ToArray();
-            qrCodeService = null;
         }
 
         var documentDto = MakeDocumentPrintDto(document);
@@ -294,8 +291,8 @@ public class DocumentPrintingService {
         List<HandlingUnitPrintDto> handlingUnitPrintList = new List<HandlingUnitPrintDto>();
 
         //Criar lista de HUs apenas para esta label de pallet
-        foreach (var handlingunitprintItem in documentDto.HandlingUnits) {
-            handlingUnitPrintList.Add(handlingunitprintItem);
+        foreach (var handlingUnitPrintItem in documentDto.HandlingUnits) {
+            handlingUnitPrintList.Add(handlingUnitPrintItem);
         }
 
         if (handlingUnitIdentifiers != null ) {
