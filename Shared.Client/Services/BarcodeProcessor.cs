@@ -125,14 +125,14 @@ namespace Shared.Client.Services
         /// </summary>
         public async Task<BarcodeParseResult> ProcessBarcode_HandlingUnit(string barcodeText)
         {
-            var hu = await _handlingUnitService.FindByLabelCodeAsync(barcodeText);
+            var handlingUnit = await _handlingUnitService.FindByLabelCodeAsync(barcodeText);
 
-            if (hu != null)
+            if (handlingUnit != null)
             {
                 return new BarcodeParseResult
                 {
                     BarcodeType = BarcodeType.HandlingUnit,
-                    HandlingUnit = hu
+                    HandlingUnit = handlingUnit
                 };
             }
 
