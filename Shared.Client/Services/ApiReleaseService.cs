@@ -37,12 +37,12 @@ public partial class ApiReleaseService : ApiBaseService
 
         var url = $"http://{_apiClient.Domain}:{_apiClient.Port}/api/update/{_appHelperService.ApplicationType}";
 
-        var temporaryFile = System.IO.Path.GetRandomFileName();
-        string path = System.IO.Path.Join(_appHelperService.TempDirectory, temporaryFile);
+        var temporaryFile = Path.GetRandomFileName();
+        string path = Path.Join(_appHelperService.TempDirectory, temporaryFile);
         string fileName = string.Empty;
 
         string destinationFile = string.Empty;
-        System.IO.File.Delete(path);
+        File.Delete(path);
 
         using var httpClient = new HttpClient();
         using var response = await httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
