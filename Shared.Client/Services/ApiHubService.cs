@@ -10,11 +10,6 @@ namespace Shared.Client.Services
     /// </summary>
     public class ApiHubService
     {
-
-        /// <summary>
-        /// Terminal ids come from the live hub connection, so the list reflects terminals connected
-        /// at the moment of the call.
-        /// </summary>
         private readonly IApiClient _apiClient;
 
         public ApiHubService(IApiClient apiClient)
@@ -22,6 +17,10 @@ namespace Shared.Client.Services
             _apiClient = apiClient;
         }
         //......................................................................
+        /// <summary>
+        /// Terminal ids come from the live hub connection, so the list reflects terminals connected
+        /// at the moment of the call.
+        /// </summary>
         public async Task<List<Guid>> Hub_GetConnectedTerminalIdsAsync()
             => await _apiClient.Hub.Hub_GetConnectedTerminalIdsAsync();
     }

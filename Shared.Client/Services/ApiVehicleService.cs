@@ -8,12 +8,12 @@ using Shared.Client.Interfaces;
 
 namespace Shared.Client.Services;
 
+/// <summary>
+/// Write methods forward to the hub and then notify local listeners. Lookup, paging and
+/// navigation methods only forward and raise no events.
+/// </summary>
 public partial class ApiVehicleService : IVehicleService
 {
-	/// <summary>
-	/// Write methods forward to the hub and then notify local listeners. Lookup, paging and
-	/// navigation methods only forward and raise no events.
-	/// </summary>
 	private readonly IApiClient _apiClient;
 	private readonly IEntityEventStore _entityEventStore;
 
